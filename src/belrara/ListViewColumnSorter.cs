@@ -1,0 +1,120 @@
+/*
+ * Orders ListView rows by the text of one column, ignoring case, so it can serve as a ListView
+ * item comparer. Callers set SortColumn and Order, then sort the list again, because changing
+ * either property does not reorder anything by itself. With Order left at None, every pair
+ * compares equal and the rows keep no particular order.
+ */
+using System;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace belrara
+{
+	/// <summary>
+	/// This class is an implementation of the 'IComparer' interface.
+	/// </summary>
+	public class ListViewColumnSorter : IComparer 
+	{
+		/// <summary>
+		/// Specifies the column to be sorted
+		/// </summary>
+		private int ColumnToSort;
+		/// <summary>
+		/// Specifies the order in which to sort (i.e. 'Ascending').
+		/// </summary>
+		private SortOrder OrderOfSort;
+		/// <summary>
+		/// Case insensitive comparer object
+		/// </summary>
+		private CaseInsensitiveComparer ObjectCompare;
+
+		/// <summary>
+		/// Class constructor.  Initializes various elements
+		/// </summary>
+		public ListViewColumnSorter()
+		{
+			// Initialize the column to '0'
+			ColumnToSort = 0;
+
+			// Initialize the sort order to 'none'
+			OrderOfSort = SortOrder.None;
+			
+			// Initialize the CaseInsensitiveComparer object
+			ObjectCompare = new CaseInsensitiveComparer();
+		}
+
+		/// <summary>
+		/// This method is inherited from the IComparer interface.  It compares the two objects passed using a case insensitive comparison.
+		/// </summary>
+		/// <param name="x">First object to be compared</param>
+		/// <param name="y">Second object to be compared</param>
+		/// <returns>The result of the comparison. "0" if equal, negative if 'x' is less than 'y' and positive if 'x' is greater than 'y'</returns>
+		public int Compare(Object x, Object y)
+		{
+			int compareResult;
+			ListViewItem listviewX, listviewY;
+
+			// Cast the objects to be compared to ListViewItem objects
+			listviewX = (ListViewItem)x;
+			// Both arguments must be ListViewItems, or the cast throws InvalidCastException.
+			// Column 0 is the item's own text. A row with fewer subitems than the chosen column
+			// makes the indexer throw. For example, "b" against "A" compares positive, so
+			// Ascending puts "A" first and Descending puts "b" first.
+			listviewY = (ListViewItem)y;
+			
+			// Compare the two items
+			compareResult = ObjectCompare.Compare(listviewX.SubItems[ColumnToSort].Text, listviewY.SubItems[ColumnToSort].Text);
+
+			// Calculate correct return value based on object comparison
+			if (OrderOfSort == SortOrder.Ascending)
+			{
+				// Ascending sort is selected, return normal result of compare operation
+				return compareResult;
+			}
+			else if (OrderOfSort == SortOrder.Descending)
+			{
+				// Descending sort is selected, return negative result of compare operation
+				return (-compareResult);
+			}
+			else
+			{
+				// Return '0' to indicate they are equal
+				return 0;
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the number of the column to which to apply the sorting operation (Defaults to '0').
+		/// </summary>
+		public int SortColumn
+		{
+			// No range check is made here, so a column number beyond some rows' subitems only
+			// fails later, inside Compare.
+			set
+			{
+				ColumnToSort = value;
+			}
+			get
+			{
+				return ColumnToSort;
+			}
+		}
+
+		/// <summary>
+		/// Gets or sets the order of sorting to apply (for example, 'Ascending' or 'Descending').
+		/// </summary>
+		public SortOrder Order
+		{
+			// Any value other than Ascending or Descending, including None, makes Compare return 0
+			// for every pair.
+			set
+			{
+				OrderOfSort = value;
+			}
+			get
+			{
+				return OrderOfSort;
+			}
+		}
+	}
+}
