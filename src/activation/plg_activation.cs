@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Security.Cryptography;
 using activation;
 using inst;
+using belrara;
 
 namespace activation
 {
@@ -266,6 +267,24 @@ namespace activation
         private const string module = "683710061796561017376621154464674554311060067547855695881376302837884918923005980007762166721939811597479204126018165714006955910094773990879451152598700401830066412451733631464005846498486978002499487559179045514585923745070183318232807634199182201879508418103282412167265190968957134324412430232186338769";
         private const string pub_key = "1789526947";
 
+		/// <summary>
+		/// Server the activation is sent to: the address and port above, unless SetServer names another.
+		/// </summary>
+		private string m_address = address;
+		private int m_port = port;
+
+		/// <summary>
+		/// Points the activation at another server ("host" or "host:port"); an empty value keeps the default.
+		/// </summary>
+		public void SetServer(string server)
+		{
+			if (string.IsNullOrEmpty(server))
+				return;
+			string[] parts = server.Trim().Split(':');
+			m_address = parts[0];
+			m_port = parts.Length > 1 ? int.Parse(parts[1]) : port;
+		}
+
 		//Private member which represent internals of the class
 		private Socket m_socket;
 		private TcpClient m_tcp_client;
@@ -282,7 +301,7 @@ namespace activation
 		{
 			try
 			{
-				m_tcp_client = new TcpClient(address, port);
+				m_tcp_client = new TcpClient(m_address, m_port);
 				m_socket = m_tcp_client.Client;
 				m_socket.ReceiveTimeout = WAIT_TIMEOUT;
 				m_socket.SendTimeout = 10 * 1000;

@@ -141,6 +141,7 @@ namespace belrara
                 {
                     ErrorDesc = null;
                     activation.Activation act = new activation.Activation(this.OnActivationLog);
+                    act.SetServer(new IniFile(inst.globalIniPath).IniReadValue("Common", "ActivationServer"));
                     int nTimeout = 1000;
                     activation.ErrorCodes nRet = act.CommitActivation(key, bActivate, ref srvResponse, ref nTimeout);
                     if (nRet == 0)
