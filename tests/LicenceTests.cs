@@ -1,0 +1,122 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+using ActivationServerStandIn;
+using belrara;
+using Xunit;
+
+// The licence manager's checks (Key, activation.Activation) against the activation server stand-in.
+public class LicenceTests
+{
+    private static string Hid()
+    {
+        string hid = null;
+        new activation.Activation().GenerateHID(ref hid);
+        return hid;
+    }
+
+    [Fact]
+    public void OnlineActivationReachesTheStandInAndItsRefusalComesBack()
+    {
+        ActivationServer server = new ActivationServer(0);
+        try
+        {
+            foreach (bool activate in new[] { true, false })
+            {
+                activation.Activation act = new activation.Activation();
+                act.SetServer("127.0.0.1:" + server.Port);
+                byte[] response = new byte[64];
+                int size = 0;
+                activation.ErrorCodes ret = act.CommitActivation("ABCDE-12345-FGHIJ", activate, ref response, ref size);
+
+                Assert.Equal(activation.ErrorCodes.ERR_UNKNOWN_ERROR, ret);
+                Assert.Contains("could not " + (activate ? "activate" : "deactivate") + " the license", Encoding.ASCII.GetString(response));
+                Assert.StartsWith("GET /cgi-bin/disp/dispatcher.php?v=1&a=" + (activate ? 1 : 0) + ";ABCDE12345FGHIJ;" + Hid() + " HTTP/1.1", server.LastRequest);
+            }
+            Assert.Equal(2, server.Requests);
+        }
+        finally
+        {
+            server.Stop();
+        }
+    }
+
+    [Fact]
+    public void HardwareIdIsStableAndInTheKeyAlphabet()
+    {
+        string hid = Hid();
+        Assert.Matches("^[0-9A-Za-z]{8,}$", hid);
+        Assert.Equal(hid, Hid());
+    }
+
+    [Fact]
+    public void EveryTypedKeyIsRefusedWithTheCodesOwnMessage()
+    {
+        Key key = new Key(new Installation(InstallationTests.MakeRoot(), true));
+        Assert.Equal(-1, key.GetLicenseVersion());
+
+        foreach (string typed in new[] { "", "!!!", "ABCDE12345FGHIJ67890KLMNO", "00000000000000000000" })
+        {
+            int[] products = new int[128];
+            string error = null;
+            Assert.Equal(Key.KeyErrors.CommonError, key.CheckKeyBytes("myr", typed, DateTime.Now, ref products, ref error));
+            Assert.Equal("Invalid license key.", error);
+            Assert.All(products, days => Assert.Equal(0, days));
+        }
+    }
+
+    [Fact]
+    public void KeyCheckComesBeforeTheServer()
+    {
+        Installation inst = new Installation(InstallationTests.MakeRoot(), true);
+        Key key = new Key(inst);
+        ActivationServer server = new ActivationServer(0);
+        IniFile ini = new IniFile(inst.globalIniPath);
+        string saved = ini.IniReadValue("Common", "ActivationServer");
+        ini.IniWriteValue("Common", "ActivationServer", "127.0.0.1:" + server.Port);
+        try
+        {
+            byte[] response = new byte[64];
+            string error = null;
+            Assert.Equal(-1, key.CommitActivation("ABCDE12345FGHIJ67890KLMNO", true, DateTime.Now, ref response, ref error));
+            Assert.Equal("Invalid license key.", error);
+            Assert.Equal(0, server.Requests);
+        }
+        finally
+        {
+            ini.IniWriteValue("Common", "ActivationServer", saved.Length > 0 ? saved : null);
+            server.Stop();
+        }
+    }
+
+    [Fact]
+    public void ManualResponseCodesAreRefused()
+    {
+        Key key = new Key(new Installation(InstallationTests.MakeRoot(), true));
+        string typed = "ABCDE12345FGHIJ67890KLMNO";
+
+        // The unsigned value the server would sign: md5(key + hid), written in base 62 as a code is.
+        byte[] md5 = MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(typed + Hid()));
+        char[] decimalDigits = new char[0], code = new char[0];
+        inst.xNumber number = new inst.xNumber();
+        number.ConvertTo(new belrara.BigInteger(md5).ToHexString().ToCharArray(), 16, 10, ref decimalDigits, 0);
+        number.ConvertTo(decimalDigits, 10, 62, ref code, 0);
+
+        foreach (string response in new[] { "", "1", "zzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzzz zzzzzzzzzz", new string(code) })
+            Assert.Equal((int)Key.KeyErrors.InvalidKey, key.CheckActivation(typed, response));
+    }
+
+    [Fact]
+    public void StoredKeyAndActivationDoNotMakeALicence()
+    {
+        Installation inst = new Installation(InstallationTests.MakeRoot(), true);
+        inst.ResourceSet("Activation/Key", "ABCDE12345FGHIJ67890KLMNO");
+        inst.ResourceSet("Activation/Activation", "1");
+        Key key = new Key(inst);
+
+        string error = null;
+        Assert.Equal(Key.KeyErrors.CommonError, key.ProductSerialProcessing(DateTime.Now, ref error, false));
+        Assert.Equal("Invalid license key.", error);
+        Assert.Equal(-1, key.LicenseType);
+    }
+}
