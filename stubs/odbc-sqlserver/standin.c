@@ -406,6 +406,7 @@ int standin_exec(struct sess *s, const char *sql, sqlite3_stmt **res, int *has_r
             break;
         }
         if (!st) break;
+        int before = sqlite3_total_changes(s->db);
         int r = sqlite3_step(st);
         if (r != SQLITE_ROW && r != SQLITE_DONE) {
             rc = sqlite_error(s, s->db);
@@ -425,7 +426,7 @@ int standin_exec(struct sess *s, const char *sql, sqlite3_stmt **res, int *has_r
             sqlite3_finalize(st);
             break;
         }
-        *rows = sqlite3_changes(s->db);
+        *rows = sqlite3_total_changes(s->db) - before;
         sqlite3_finalize(st);
     }
     free(text);
