@@ -19,7 +19,7 @@ namespace belrara
         public ORProduct EmptyProduct { get; private set; }
 
         protected readonly FenlaZo.WrapperFactory WrapperFactory =
-            new belrara.FenlaZo.WrapperFactory();
+            new FenlaZo.WrapperFactory();
 
         readonly String[] Months = { "Jan", "Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug", "Sep", "Oct", "Nov", "Dec" };
 

@@ -1,6 +1,7 @@
 /* Stand-in for kernel32's module calls (LoadLibrary, GetProcAddress, FreeLibrary) under Mono:
-   dlopen/dlsym/dlclose. A name without a folder is looked up in the current folder first, as
-   Windows does for the product engine DLL that FenlaZo.ORWrapper loads from the product folder. */
+   dlopen/dlsym/dlclose. A name without a folder is looked up as Windows does: in the application's
+   folder (the one holding this library, beside the executable), then in the current folder. */
+#define _GNU_SOURCE
 #include <dlfcn.h>
 #include <stdio.h>
 #include <string.h>
@@ -16,7 +17,13 @@ void *LoadLibrary(const char *name)
 		path[i] = name[i] == '\\' ? '/' : name[i];
 	path[i] = 0;
 	if (!strchr(path, '/')) {
-		char local[2100];
+		char local[4200];
+		Dl_info self;
+		if (dladdr((void *)LoadLibrary, &self) && self.dli_fname && strrchr(self.dli_fname, '/')) {
+			snprintf(local, sizeof local, "%.*s/%s", (int)(strrchr(self.dli_fname, '/') - self.dli_fname), self.dli_fname, path);
+			if ((h = dlopen(local, RTLD_NOW | RTLD_LOCAL)))
+				return h;
+		}
 		snprintf(local, sizeof local, "./%s", path);
 		if ((h = dlopen(local, RTLD_NOW | RTLD_LOCAL)))
 			return h;
