@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using System.Runtime.InteropServices;
-using Installation;
+using static belrara.Installation;
 
 namespace belrara
 {
@@ -253,7 +253,7 @@ namespace belrara
 			/// <summary>
 			/// Wizzard initializing
 			/// </summary>
-			public override bool Init(Wizard wizzard, Installation.Installation inst, string scripts)
+			public override bool Init(Wizard wizzard, Installation inst, string scripts)
 			{
 				base.Init(wizzard, inst, scripts);
 
