@@ -168,6 +168,16 @@ namespace belrara
 			BASE_ReportMessage = inst.Resource(root + "pReport/Message", BASE_ReportMessage);
 		}
 
+		/// <summary>
+		/// Puts the panels' footer (Help, Cancel, Back, Next) into the host window and makes the wizard
+		/// that drives its buttons and shows the pages in the template's place.
+		/// </summary>
+		public Wizard CreateWizard(Control host, Panel pageTemplate, WebBrowser header, WebBrowser messages)
+		{
+			pFooter.Parent = host;
+			return new Wizard(pageTemplate, bNext, bPrevious, bCancel, header, messages);
+		}
+
 		#region Localization
 		/// <summary>Sets the texts of a control and all its children from the resource file.</summary>
 		protected void InitializeControls(Control parentCtrl)
