@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.API;
 
@@ -14,9 +13,6 @@ namespace belrara
     /// </summary>
     class ConsoleRecoverer
     {
-        [DllImport("user32.dll")]
-        static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
-
         const int SW_HIDE = 0;
         const int SW_SHOW = 5;
 
@@ -376,7 +372,7 @@ namespace belrara
             {
                 IntPtr window = parent.MainWindowHandle;
                 if (window != IntPtr.Zero)
-                    ShowWindow(window, hide ? SW_HIDE : SW_SHOW);
+                    Win32.ShowWindow(window, hide ? SW_HIDE : SW_SHOW);
             }
             catch (Exception e)
             {

@@ -25,7 +25,7 @@ typedef void (*or_end_cb)(int code);
 #define OR_BAD_PASSWORD (-10)
 #define OR_BREAK (-9)        /* stopped by the caller */
 
-#define OR_MIN_RECORD 4
+#define OR_MIN_RECORD 6
 #define OR_MAX_ITEMS 64
 
 static char or_product[32];
@@ -82,7 +82,7 @@ static const char *or_extensions(void)
 
 static int or_readable(int c)
 {
-	return c == '\t' || (c >= 32 && c != 127);
+	return c == '\t' || (c >= 32 && c < 127);
 }
 
 /* Reads the file's records (runs of readable bytes, one per line) into a buffer.
