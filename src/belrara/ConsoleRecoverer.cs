@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using Microsoft.API;
+using ORRetCodeAnalyzer = Installation.ORRetCodeAnalyzer;
 
 namespace belrara
 {
@@ -342,7 +343,7 @@ namespace belrara
 
                 String message = "";
                 bool success = false;
-                Installation.ORRetCodeAnalyzer.GetCodeInfo(err, Inst, ref message, ref success);
+                ORRetCodeAnalyzer.GetCodeInfo(err, Inst, ref message, ref success);
                 Console.WriteLine(message);
                 Inst.Log(success ? Installation.LogType.info : Installation.LogType.error,
                     "Source file:" + file + "; Result:" + resultPath + "; With code:" + err);

@@ -23,7 +23,7 @@ typedef void (*or_end_cb)(int code);
 #define OR_CRF (-4)          /* can't read file */
 #define OR_CWF (-5)          /* can't write file */
 #define OR_BAD_PASSWORD (-10)
-#define OR_BREAK (-9)        /* stopped by the caller */
+#define OR_CNUSRCNC (-1000)  /* stopped by the caller (or_cnusrcnc) */
 
 #define OR_MIN_RECORD 6
 #define OR_MAX_ITEMS 64
@@ -280,7 +280,7 @@ progress:
 		if (done * 100 / total != percent) {
 			percent = (int)(done * 100 / total);
 			if (or_progress && or_progress(percent)) {
-				rc = OR_BREAK;
+				rc = OR_CNUSRCNC;
 				break;
 			}
 		}
@@ -306,7 +306,7 @@ progress:
 	snprintf(or_report, sizeof or_report,
 		"Bytes read\t%s\t%ld\nRecords recovered\t%s\t%ld\nBytes recovered\t%s\t%ld\nDamaged bytes skipped\t%s\t%ld\n",
 		"read", done, "records", records, "written", written, "skipped", skipped);
-	if (rc == OR_BREAK)
+	if (rc == OR_CNUSRCNC)
 		or_text(or_diag, "Recovery stopped", NULL);
 	or_text(or_log, "Recovered to %s", outname);
 	if (or_ends)
