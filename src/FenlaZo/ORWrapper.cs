@@ -123,13 +123,14 @@ namespace FenlaZo
         }
 
         /// <summary>
-        /// The engine DLL of the product in the current folder (the product folder), as Installation.GetDllName finds it.
+        /// The engine DLL of the product, as Installation.GetDllName finds it, in the current folder (the product
+        /// folder) or in the application's folder, where LoadLibrary looks for it.
         /// </summary>
         static string FindDll(string product)
         {
             foreach (string suffix in new string[] { "df.dll", "dd.dll", "dll.dll", "demo.dll" })
             {
-                if (File.Exists(product + suffix))
+                if (File.Exists(product + suffix) || File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, product + suffix)))
                     return product + suffix;
             }
             return null;

@@ -173,13 +173,11 @@ namespace belrara
                 if (IsSwitch(_targetDir) || File.Exists(_targetDir))
                     return ConsoleResult.InvalidTargetDir;
                 _targetDir = Path.GetFullPath(_targetDir);
-                Directory.CreateDirectory(_targetDir);
             }
             catch (Exception)
             {
                 return ConsoleResult.InvalidTargetDir;
             }
-            _cmdArgs |= CmdArgs.OutputDir;
 
             if (_logPath != null)
             {
@@ -212,6 +210,16 @@ namespace belrara
                 if (_outputFormat != null && String.Compare(Path.GetExtension(_singleFile).TrimStart('.'), _outputFormat.TrimStart('*', '.'), true) != 0)
                     return ConsoleResult.SfOfNotEqual;
             }
+
+            try
+            {
+                Directory.CreateDirectory(_targetDir);
+            }
+            catch (Exception)
+            {
+                return ConsoleResult.InvalidTargetDir;
+            }
+            _cmdArgs |= CmdArgs.OutputDir;
 
             return ConsoleResult.OK;
         }

@@ -98,21 +98,21 @@ static int or_records(const char *file, char *buf, int size)
 	if (buf && size > 0)
 		buf[0] = 0;
 	while ((c = fgetc(f)) != EOF || len > 0) {
-		if (c != EOF && or_readable(c) && len + 1 < (int)sizeof run) {
+		if (c != EOF && or_readable(c))
 			run[len++] = (char)c;
-			continue;
-		}
-		if (len >= OR_MIN_RECORD) {
-			run[len] = 0;
-			if (buf && used + len + 2 < size) {
-				memcpy(buf + used, run, len);
-				used += len;
-				buf[used++] = '\n';
-				buf[used] = 0;
+		if (c == EOF || !or_readable(c) || len + 1 == (int)sizeof run) {
+			if (len >= OR_MIN_RECORD) {
+				run[len] = 0;
+				if (buf && used + len + 2 < size) {
+					memcpy(buf + used, run, len);
+					used += len;
+					buf[used++] = '\n';
+					buf[used] = 0;
+				}
+				n++;
 			}
-			n++;
+			len = 0;
 		}
-		len = 0;
 		if (c == EOF)
 			break;
 	}
@@ -260,23 +260,21 @@ int or_Recover(const char *file, const char *outpath, const char *tempdir)
 	if (or_is_database())
 		fprintf(out, "CREATE TABLE IF NOT EXISTS `%s` (`record` INT, `data` TEXT);\n", table);
 	or_text(or_diag, "Pass 2: writing %s", outname);
-	while ((c = fgetc(in)) != EOF || len > 0) {
-		if (c != EOF) {
-			done++;
-			if (or_readable(c) && len + 1 < (int)sizeof run) {
-				run[len++] = (char)c;
-				goto progress;
-			}
+	while ((c = fgetc(in)) != EOF) {
+		done++;
+		if (or_readable(c))
+			run[len++] = (char)c;
+		if (!or_readable(c) || len + 1 == (int)sizeof run) {
+			/* the run ends: a record when it is long enough, else damaged bytes */
+			if (len >= OR_MIN_RECORD) {
+				or_write_record(out, table, ++records, run, len);
+				written += len;
+			} else
+				skipped += len;
+			len = 0;
+			if (!or_readable(c) && c != '\n' && c != '\r')
+				skipped++;
 		}
-		if (len >= OR_MIN_RECORD) {
-			or_write_record(out, table, ++records, run, len);
-			written += len;
-		} else
-			skipped += len + (c != EOF && c != '\n' && c != '\r');
-		len = 0;
-		if (c == EOF)
-			break;
-progress:
 		if (done * 100 / total != percent) {
 			percent = (int)(done * 100 / total);
 			if (or_progress && or_progress(percent)) {
@@ -284,6 +282,13 @@ progress:
 				break;
 			}
 		}
+	}
+	if (rc == OR_OK) {
+		if (len >= OR_MIN_RECORD) {
+			or_write_record(out, table, ++records, run, len);
+			written += len;
+		} else
+			skipped += len;
 	}
 	fclose(in);
 	fclose(out);
