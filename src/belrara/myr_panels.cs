@@ -293,6 +293,7 @@ namespace belrara
 					LogPath = LogRoot + MYRDefLog;
 
 					pScriptList_tScriptListPath.Text = scrpath;
+					RunScriptCollection();
 				}
 				ScriptsPath = scrpath;
 				ScriptsRoot = ScriptsPath.Substring(0, ScriptsPath.LastIndexOf('\\') + 1);

@@ -175,6 +175,7 @@ namespace belrara
 		public Wizard CreateWizard(Control host, Panel pageTemplate, WebBrowser header, WebBrowser messages)
 		{
 			pFooter.Parent = host;
+			host.ClientSize = new System.Drawing.Size(Math.Max(pLogin.Width, bNext.Right) + 24, header.Height + messages.Height + pLogin.Height + pFooter.Height);
 			return new Wizard(pageTemplate, bNext, bPrevious, bCancel, header, messages);
 		}
 
@@ -214,7 +215,7 @@ namespace belrara
 			else
 			{
 				page.title = caption;
-				page.description = intro;
+				page.introMsg.message = intro;
 			}
 			if (!String.IsNullOrEmpty(message))
 				page.AddMessage(type, message);
@@ -731,9 +732,9 @@ namespace belrara
 			this.pScripts_tLog.Name = "pScripts_tLog";
 			this.pScripts_tLog.Size = new System.Drawing.Size(348, 20);
 			this.pScripts_tLog.TabIndex = 2;
-			this.pScripts_bBrowseLog.Location = new System.Drawing.Point(422, 281);
+			this.pScripts_bBrowseLog.Location = new System.Drawing.Point(467, 281);
 			this.pScripts_bBrowseLog.Name = "pScripts_bBrowseLog";
-			this.pScripts_bBrowseLog.Size = new System.Drawing.Size(75, 23);
+			this.pScripts_bBrowseLog.Size = new System.Drawing.Size(30, 22);
 			this.pScripts_bBrowseLog.TabIndex = 3;
 			this.pScripts_bBrowseLog.Text = "...";
 			this.pScripts_bBrowseLog.UseVisualStyleBackColor = true;
