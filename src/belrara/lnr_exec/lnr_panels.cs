@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
 using System.IO;
-using Wizard;
+using static belrara.Wizard;
 using Microsoft.Win32;
 
 namespace belrara.lnr_exec
@@ -1214,7 +1214,7 @@ namespace belrara.lnr_exec
             }
         }
 
-        public override bool Init(Wizard.Wizard wizzard, Installation inst, string scripts)
+        public override bool Init(Wizard wizzard, Installation inst, string scripts)
         {
             IntPtr PonterInit = this.Handle;
             string Scripts = scripts.TrimEnd('\\');
