@@ -6,6 +6,7 @@ namespace belrara
 	using System.Drawing;
 	using System.Data;
 	using System.Windows.Forms;
+	using ORRetCodeAnalyzer = global::Installation.ORRetCodeAnalyzer;
 
     partial class Panels : UserControl
     {
@@ -563,7 +564,7 @@ namespace belrara
         {
             WebBrowser newRep = this.wizard.wMessages;
             SecondColElement = null;
-            if (newRep.Document.Body != null)
+            if (newRep.Document != null && newRep.Document.Body != null)
             {
                 HtmlElement pageEnd = newRep.Document.CreateElement("hr");
                 pageEnd.Style = ReportFooterSeparatorStyle;

@@ -79,14 +79,17 @@ namespace belrara
             header += "<br>";
             header += _inst.Resource("App/Resources/ui/statusStrip/toolStripStatusLabelLicense/Text[@Name='" + licenseVersionString + "']", "Unknown version");
             page += header + "</div></body></html>";
-            br.Document.OpenNew(false);
-            br.Document.Write(page);
+            if (br.Document != null)
+            {
+                br.Document.OpenNew(false);
+                br.Document.Write(page);
+            }
             CheckForScroll();
         }
 
         private void CheckForScroll()
         {
-            if (wMessages.ScrollBarsEnabled)
+            if (wMessages.ScrollBarsEnabled && wMessages.Document != null)
             {
                 wMessages.Document.All[wMessages.Document.All.Count - 1].ScrollIntoView(false);
             }
@@ -626,7 +629,7 @@ namespace belrara
 
             wizard.status = Wizard.Status.Executing;
             wMessages.ScrollBarsEnabled = true;
-            while (wMessages.ReadyState != WebBrowserReadyState.Complete)
+            while (wMessages.Document != null && wMessages.ReadyState != WebBrowserReadyState.Complete)
                 Application.DoEvents();
             CollectPIROptions();
             wMessages.Navigating += new WebBrowserNavigatingEventHandler(Report_Navigating);
