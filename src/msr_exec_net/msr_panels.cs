@@ -744,6 +744,10 @@ namespace msr_exec_net
         public override bool Init(belrara.Wizard wizzard, belrara.Installation inst, string scripts)
         {
             base.Init(wizzard, inst, scripts);
+            wizard.AddPage(pOptions, null, true,
+                inst.Resource("App/Resources/ui/Wizard/msr_panels/pOptions/Caption", "Import Options"),
+                inst.Resource("App/Resources/ui/Wizard/msr_panels/pOptions/Message", "Choose which recovered data to import."),
+                wizard.GetPage(pScripts).number);
 
             InitializeControls(inst.CurrentLanguage);
             InitializeStrings();

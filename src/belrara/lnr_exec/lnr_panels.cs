@@ -1221,6 +1221,9 @@ namespace belrara.lnr_exec
             Scripts += "\\";
 
             base.Init(wizzard, inst, Scripts);
+            // Notes databases are files: no server login or database choice
+            wizard.GetPage(pLogin).visible = false;
+            wizard.GetPage(pDatabase).visible = false;
 
             InitializeControls(inst.CurrentLanguage);
 
@@ -1263,6 +1266,7 @@ namespace belrara.lnr_exec
                 InitializePaths(Path);
                 this.pScriptList_tScriptListPath.Text = Path;
                 LogPath = LogRoot + this.pScripts_tLog.Text;
+                RunScriptCollection();
             }
 
             this.pScripts_tDatabase.Text = ScriptsRoot + this.LNR_ExecDefResultDirectory + '\\' + this.LNR_ExecDefDatabaseName;
