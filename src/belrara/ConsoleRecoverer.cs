@@ -170,7 +170,7 @@ namespace belrara
             _targetDir = positional[positional.Count - 1];
             try
             {
-                if (IsSwitch(_targetDir) || File.Exists(_targetDir))
+                if (File.Exists(_targetDir))
                     return ConsoleResult.InvalidTargetDir;
                 _targetDir = Path.GetFullPath(_targetDir);
             }
@@ -229,7 +229,7 @@ namespace belrara
         /// </summary>
         static bool IsSwitch(String arg)
         {
-            if (!arg.StartsWith("/"))
+            if (!arg.StartsWith("/") || Directory.Exists(arg) || File.Exists(arg))
                 return false;
             int eq = arg.IndexOf('=');
             String name = eq == -1 ? arg : arg.Substring(0, eq);
