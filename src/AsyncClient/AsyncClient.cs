@@ -507,7 +507,7 @@ namespace AsyncClient
 				ItemPage ip = new ItemPage
 				{
 					Node = obj,
-					PageNum = page + 1,
+					PageNum = (uint)page + 1,
 					ItemsQnt = Math.Max(0, Math.Min(Document.PageSize, records.Count - page * Document.PageSize)),
 					HavePrev = page > 0,
 					HaveNext = page < pages - 1
@@ -709,7 +709,7 @@ namespace AsyncClient
 						new SimpleField { Name = "Name", Text = d.Name },
 						new SimpleField { Name = "Path", Text = d.RootDirectory.FullName },
 						new SimpleField { Name = "Format", Text = d.DriveFormat },
-						new SimpleField { Name = "Size", Text = d.TotalSize.ToString(), Digit = (int)(d.TotalSize >> 20), Type = SimpleField.HasText | SimpleField.HasDigit }
+						new SimpleField { Name = "Size", Text = d.TotalSize.ToString(), Digit = (int)(d.TotalSize >> 20), Type = SimpleField.FlagText | SimpleField.FlagDigit }
 					};
 					table.Rows.Add(row);
 					table.Data.Add(row.ConvertAll(f => f.Text));

@@ -222,7 +222,7 @@ namespace AsyncClient
 
 		private static SimpleField Column(string name, string text)
 		{
-			return new SimpleField { Name = name, Text = text, Type = SimpleField.HasText };
+			return new SimpleField { Name = name, Text = text, Type = SimpleField.FlagText };
 		}
 
 		public ItemInfo Item(int record)
@@ -237,14 +237,14 @@ namespace AsyncClient
 			item.Data.Add(first);
 			item.Data.Add(Column("Subject", rt.Subject));
 			SimpleField size = Column("Size", rec.Length.ToString());
-			size.Type |= SimpleField.HasDigit;
+			size.Type |= SimpleField.FlagDigit;
 			size.Digit = rec.Length;
 			item.Data.Add(size);
 			item.Data.Add(Column("From", rt.From));
 			item.Data.Add(Column("To", rt.To));
 			item.Data.Add(Column("Attachments", rt.Attachments.Count > 0 ? " x " + rt.Attachments.Count : ""));
 			SimpleField date = Column("Date", rt.Date.ToString("yyyy-MM-dd HH:mm:ss"));
-			date.Type |= SimpleField.HasTime;
+			date.Type |= SimpleField.FlagTime;
 			date.Time = rt.Date;
 			item.Data.Add(date);
 			return item;

@@ -48,10 +48,11 @@ namespace AsyncClient.DataTypes.Full
 	/// 8 Time, 16 Digit; sorting compares by them.</summary>
 	public class SimpleField : Field
 	{
-		public const int HasText = 1, HasIconValue = 4, HasTime = 8, HasDigit = 16;
+		public const int FlagText = 1, FlagIcon = 4, FlagTime = 8, FlagDigit = 16;
 
-		public int Type = HasText;
+		public int Type = FlagText;
 		public string Text = "";
+		public bool HasText = true;
 		public int Digit;
 		public DateTime Time;
 		/// <summary>Icon index in the engine's icon list; -20 asks for the icon of the file type.</summary>
@@ -63,7 +64,7 @@ namespace AsyncClient.DataTypes.Full
 	public class ItemPage
 	{
 		public ObjId Node;
-		public int PageNum;
+		public uint PageNum;
 		public int ItemsQnt;
 		public bool HaveNext;
 		public bool HavePrev;
