@@ -1,7 +1,7 @@
 /*
  * Stand-in for the import tools' script importer wrapper idllwrap.dll: the `BaseExec` that myr_exec calls.
  * Not the product's code: a small replacement written from its callers (myr_panels). It loads the product's
- * importer `<product>imp.dll` from its own folder (stubs/BaseExec/myrimp for myr), reads script lists, runs
+ * importer `<product>imp.dll` from the program's folder (stubs/BaseExec/myrimp for myr), reads script lists, runs
  * each script statement by statement through the importer, writes every rejected statement with the server's
  * error to the log and reports through the callbacks the tool hands it (_OnExecScriptProgress,
  * _OnExecScriptComplete; taken as plain delegates, as the native wrapper took function pointers).
@@ -52,8 +52,7 @@ namespace belrara
 
 		public static int Initialize(string product)
 		{
-			string dir = Path.GetDirectoryName(typeof(BaseExec).Assembly.Location);
-			string file = Path.Combine(dir, product + "imp.dll");
+			string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, product + "imp.dll");
 			canceled = false;
 			if (!File.Exists(file))
 			{
@@ -63,7 +62,7 @@ namespace belrara
 			}
 			try
 			{
-				foreach (Type t in Assembly.LoadFrom(file).GetTypes())
+				foreach (Type t in Assembly.Load(AssemblyName.GetAssemblyName(file)).GetTypes())
 					if (typeof(IScriptImporter).IsAssignableFrom(t) && !t.IsAbstract)
 					{
 						importer = (IScriptImporter)Activator.CreateInstance(t);
