@@ -363,11 +363,15 @@ namespace AsyncClient
 				}
 				if (s.RootLayerPending)
 					SendRootLayer(s);
-				SilentStatus(s, String.Format("{0}: {1} items in {2} folders", Path.GetFileName(doc.FileName), doc.Records.Count, doc.Sections.Count));
-				Notify(NotifyCode.PARSED, doc.FileName);
-				Notify(NotifyCode.MsgParseFinished, doc.FileName);
-				Notify(NotifyCode.OperationDone, doc.FileName);
-				BuildIndex(s);
+				// the notifications follow the root layer asked while the file was read
+				Post(RequestKind.Parse, f =>
+				{
+					SilentStatus(f, String.Format("{0}: {1} items in {2} folders", Path.GetFileName(doc.FileName), doc.Records.Count, doc.Sections.Count));
+					Notify(NotifyCode.PARSED, doc.FileName);
+					Notify(NotifyCode.MsgParseFinished, doc.FileName);
+					Notify(NotifyCode.OperationDone, doc.FileName);
+					BuildIndex(f);
+				});
 			});
 		}
 
