@@ -13,6 +13,7 @@ using Xunit;
 
 // myr_exec against the local MariaDB (.ci/mariadb.sh; user MYR_DB_USER/MYR_DB_PASSWORD, default myr/myr):
 // the tool's window with its own panels, driven page by page with the wizard's Next button.
+[Collection("ImportTools")]
 public class ImportToolTests
 {
     static readonly string DbUser = Environment.GetEnvironmentVariable("MYR_DB_USER") ?? "myr";
@@ -76,18 +77,16 @@ public class ImportToolTests
         return dir;
     }
 
-    // Two recovered scripts, the second with one bad statement, and their list.
+    // tests/data/myr: two recovered scripts, the second with one bad statement, and their list.
     static string MakeScripts()
     {
+        string repo = AppDomain.CurrentDomain.BaseDirectory;
+        while (!Directory.Exists(Path.Combine(repo, "tests", "data", "myr")))
+            repo = Path.GetDirectoryName(repo.TrimEnd('/'));
         string dir = Path.Combine(Path.GetTempPath(), "myr-scripts-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        File.WriteAllText(Path.Combine(dir, "customers.sql"),
-            "-- customers\nCREATE TABLE customers (id INT PRIMARY KEY, name VARCHAR(40));\n" +
-            "INSERT INTO customers VALUES (1, 'Anna; Smith');\nINSERT INTO customers VALUES (2, 'Bob O''Neil');\n");
-        File.WriteAllText(Path.Combine(dir, "orders.sql"),
-            "CREATE TABLE orders (id INT PRIMARY KEY, total DECIMAL(8,2));\nINSERT INTO orders VALUES (10, 9.50);\n" +
-            "INSERT INTO orders VALUES (11, 1.00, 'one column too many');\nINSERT INTO orders VALUES (12, 7.25);\n");
-        File.WriteAllText(Path.Combine(dir, "scripts.txt"), "customers.sql\norders.sql\n");
+        foreach (string f in Directory.GetFiles(Path.Combine(repo, "tests", "data", "myr")))
+            File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
         return dir;
     }
 
