@@ -340,8 +340,10 @@ namespace AsyncClient
 						doc.Parsed = true;
 						return;
 					}
+					int last = percent;
 					percent = doc.ParseStep();
-					Progress(action, Math.Max(percent, 0));
+					if (percent != last)
+						Progress(action, Math.Max(percent, 0));
 				}
 				doc.Collect();
 				doc.Parsed = true;
@@ -647,7 +649,8 @@ namespace AsyncClient
 					{
 						Trace.WriteLine("[AsyncClient] save: " + e.Message);
 					}
-					Progress("Saving " + subject, (i + 1) * 100 / records.Count);
+					if ((i + 1) * 100 / records.Count != i * 100 / records.Count)
+						Progress("Saving " + subject, (i + 1) * 100 / records.Count);
 				}
 				SilentStatus(s, String.Format("{0} of {1} items saved to {2}", saved, records.Count, target));
 				RaiseEmpty(OnRecoverFinish);
