@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using ui;
+using static belrara.ui;
 
 namespace belrara
 {

@@ -6,7 +6,7 @@ using System.IO;
 using System.Threading;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ui;
+using static belrara.ui;
 using ORRetCodeAnalyzer = Installation.ORRetCodeAnalyzer;
 
 namespace belrara
@@ -41,12 +41,12 @@ namespace belrara
             {
                 string uFilePathDemo = _inst.ProductPath(_inst.CurrentProduct) + @"\" + _inst.CurrentProduct + "demo.dll";
                 string uFilePathDD = _inst.ProductPath(_inst.CurrentProduct) + @"\" + _inst.CurrentProduct + "dd.dll";
-                if (File.Exists(uFilePathDD))
+                if (System.IO.File.Exists(uFilePathDD))
                 {
                     if (Misc.RetrieveLinkerTimestamp(uFilePathDD, ref RecoveryLinkerTimestamp, ref sStr))
                         sOreportsBuildInfo += " / " + _inst.CurrentProduct.ToUpper() + " " + RecoveryLinkerTimestamp.ToString(headerTimeFormat);
                 }
-                else if (File.Exists(uFilePathDemo))
+                else if (System.IO.File.Exists(uFilePathDemo))
                 {
                     if (Misc.RetrieveLinkerTimestamp(uFilePathDemo, ref RecoveryLinkerTimestamp, ref sStr))
                         sOreportsBuildInfo += " / " + _inst.CurrentProduct.ToUpper() + " " + RecoveryLinkerTimestamp.ToString(headerTimeFormat);
@@ -58,12 +58,12 @@ namespace belrara
                 string uFilePath = _inst.ProductPath(_inst.CurrentProduct) + @"\" + _inst.CurrentProduct + "dll.dll";
                 string uFilePathFull = _inst.ProductPath(_inst.CurrentProduct) + @"\" + _inst.CurrentProduct + "df.dll";
 
-                if (File.Exists(uFilePathFull))
+                if (System.IO.File.Exists(uFilePathFull))
                 {
                     if (Misc.RetrieveLinkerTimestamp(uFilePathFull, ref RecoveryLinkerTimestamp, ref sStr))
                         sOreportsBuildInfo += " / " + _inst.CurrentProduct.ToUpper() + " " + RecoveryLinkerTimestamp.ToString(headerTimeFormat);
                 }
-                else if (File.Exists(uFilePath))
+                else if (System.IO.File.Exists(uFilePath))
                 {
                     if (Misc.RetrieveLinkerTimestamp(uFilePath, ref RecoveryLinkerTimestamp, ref sStr))
                         sOreportsBuildInfo += " / " + _inst.CurrentProduct.ToUpper() + " " + RecoveryLinkerTimestamp.ToString(headerTimeFormat);
@@ -156,7 +156,7 @@ namespace belrara
 
             //Reopens the files that have error and adds them ot the grid.
             CheckAccessErrors();
-            if (_pFilesLimitResult != Limit.ErrorCodes.Success)
+            if (_pFilesLimitResult != Limitation.LimitResult.OK)
             {
                 wizard.currentpage.valid = false;
                 return;
@@ -608,7 +608,7 @@ namespace belrara
 
         bool IsPathDirectory(string path)
         {
-            FileAttributes pathAttributes = File.GetAttributes(path);
+            FileAttributes pathAttributes = System.IO.File.GetAttributes(path);
 
             if ((pathAttributes & FileAttributes.Directory)
                   == FileAttributes.Directory)

@@ -496,7 +496,7 @@ namespace belrara
       ClearMessages();
       foreach (NormalState ns in list)
       {
-        if (ns.Type == NoteType.Success)
+        if (ns.Type == NoteType.Normal)
         {
           _messageList.Add(wizard.currentpage.AddMessage(Wizard.Page.Message.Type.Tip, ns.Title));
         }
@@ -754,16 +754,5 @@ namespace belrara
       return 0;
     }
     #endregion
-
-    private class CollectFilesParams
-    {
-      public CollectFilesParams()
-      {
-        Extensions = new List<string>();
-      }
-      public string Directory;
-      public List<string> Extensions;
-      public bool WithSubFolders;
-    }
   }
 }

@@ -373,7 +373,7 @@ namespace belrara
                 ErrorState stateErr = item as ErrorState;
                 if (stateErr != null)
                 {
-                    if (stateErr.SubState == ErrorSubState.MaxListReached)
+                    if (stateErr.SubState == ErrorSubSate.CountLimit)
                     {
                         // all item are problem
                         foreach (DataGridViewRow dr in this.pFiles_dgvFiles.Rows)

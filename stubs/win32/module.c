@@ -36,7 +36,11 @@ void *GetProcAddress(void *module, const char *name)
 	return module && name ? dlsym(module, name) : NULL;
 }
 
+int UnmapImage(void *module); /* win32.c: modules mapped by LoadLibraryEx without their references */
+
 int FreeLibrary(void *module)
 {
+	if (UnmapImage(module))
+		return 1;
 	return module && dlclose(module) == 0;
 }
