@@ -319,61 +319,70 @@ namespace AsyncClient
 		/// notifications that it is read, and the search index.</summary>
 		public void Init(Init init)
 		{
-			Post(RequestKind.Parse, s =>
+			Post(RequestKind.Parse, s => Parse(s, init));
+		}
+
+		/// <summary>A folder (a partition's root) is not read itself: the engine asks which file
+		/// in it to open.</summary>
+		private void Parse(Session s, Init init)
+		{
+			s.StopParse = false;
+			s.Init = init;
+			if (Directory.Exists(init.Fname))
 			{
-				s.StopParse = false;
-				s.Init = init;
-				if (!OpenDocument(s, init.Fname))
+				AskFile(init.Fname);
+				return;
+			}
+			if (!OpenDocument(s, init.Fname))
+			{
+				NoData(s);
+				return;
+			}
+			Document doc = s.Doc;
+			string action = "Reading " + Path.GetFileName(doc.FileName);
+			SilentStatus(s, action);
+			int percent = 0;
+			while (percent < 100 && percent >= 0)
+			{
+				if (s.StopParse)
 				{
-					NoData(s);
+					doc.Collect();
+					doc.Parsed = true;
 					return;
 				}
-				Document doc = s.Doc;
-				string action = "Reading " + Path.GetFileName(doc.FileName);
-				SilentStatus(s, action);
-				int percent = 0;
-				while (percent < 100 && percent >= 0)
+				int last = percent;
+				percent = doc.ParseStep();
+				if (percent != last)
+					Progress(action, Math.Max(percent, 0));
+			}
+			doc.Collect();
+			doc.Parsed = true;
+			if (doc.Damaged > 0)
+			{
+				CorruptionDelegate ev = OnCorruptionChange;
+				Corruption c = new Corruption
 				{
-					if (s.StopParse)
-					{
-						doc.Collect();
-						doc.Parsed = true;
-						return;
-					}
-					int last = percent;
-					percent = doc.ParseStep();
-					if (percent != last)
-						Progress(action, Math.Max(percent, 0));
-				}
-				doc.Collect();
-				doc.Parsed = true;
-				if (doc.Damaged > 0)
-				{
-					CorruptionDelegate ev = OnCorruptionChange;
-					Corruption c = new Corruption
-					{
-						Caption = "Damaged data",
-						Msg = String.Format("{0} of {1} bytes of {2} are not text", doc.Damaged, doc.Size, Path.GetFileName(doc.FileName))
-					};
-					if (ev != null)
-						Raise(() => ev(c));
-				}
-				if (doc.Records.Count == 0)
-				{
-					NoData(s);
-					return;
-				}
-				if (s.RootLayerPending)
-					SendRootLayer(s);
-				// the notifications follow the root layer asked while the file was read
-				Post(RequestKind.Parse, f =>
-				{
-					SilentStatus(f, String.Format("{0}: {1} items in {2} folders", Path.GetFileName(doc.FileName), doc.Records.Count, doc.Sections.Count));
-					Notify(NotifyCode.PARSED, doc.FileName);
-					Notify(NotifyCode.MsgParseFinished, doc.FileName);
-					Notify(NotifyCode.OperationDone, doc.FileName);
-					BuildIndex(f);
-				});
+					Caption = "Damaged data",
+					Msg = String.Format("{0} of {1} bytes of {2} are not text", doc.Damaged, doc.Size, Path.GetFileName(doc.FileName))
+				};
+				if (ev != null)
+					Raise(() => ev(c));
+			}
+			if (doc.Records.Count == 0)
+			{
+				NoData(s);
+				return;
+			}
+			if (s.RootLayerPending)
+				SendRootLayer(s);
+			// the notifications follow the root layer asked while the file was read
+			Post(RequestKind.Parse, f =>
+			{
+				SilentStatus(f, String.Format("{0}: {1} items in {2} folders", Path.GetFileName(doc.FileName), doc.Records.Count, doc.Sections.Count));
+				Notify(NotifyCode.PARSED, doc.FileName);
+				Notify(NotifyCode.MsgParseFinished, doc.FileName);
+				Notify(NotifyCode.OperationDone, doc.FileName);
+				BuildIndex(f);
 			});
 		}
 
@@ -630,6 +639,7 @@ namespace AsyncClient
 				records = new List<int>(new SortedSet<int>(records));
 				string target = String.IsNullOrEmpty(rec.Fname) ? Path.GetDirectoryName(Path.GetFullPath(doc.FileName)) : rec.Fname;
 				int saved = 0;
+				List<string> scripts = new List<string>();
 				for (int i = 0; i < records.Count; i++)
 				{
 					if (s.StopRecover)
@@ -638,12 +648,17 @@ namespace AsyncClient
 					int section = doc.Records[r].Section;
 					string subject = doc.Text(r).Subject;
 					string dir = Path.Combine(target, doc.SectionPath(section));
-					string name = String.Format("{0:D4} {1}.txt", doc.Sections[section].Records.IndexOf(r) + 1, Document.Sanitize(subject));
+					bool script = doc.IsScript(r);
+					string name = String.Format("{0:D4} {1}.{2}", doc.Sections[section].Records.IndexOf(r) + 1, Document.Sanitize(subject), script ? "sql" : "txt");
 					try
 					{
 						Directory.CreateDirectory(dir);
 						if (doc.Save(r, Path.Combine(dir, name)))
+						{
 							saved++;
+							if (script)
+								scripts.Add(Path.Combine(doc.SectionPath(section), name));
+						}
 					}
 					catch (Exception e)
 					{
@@ -654,6 +669,8 @@ namespace AsyncClient
 				}
 				SilentStatus(s, String.Format("{0} of {1} items saved to {2}", saved, records.Count, target));
 				RaiseEmpty(OnRecoverFinish);
+				if (scripts.Count > 0 && !s.Init.SilentMode)
+					AskImport(target, scripts);
 			});
 		}
 
@@ -690,10 +707,77 @@ namespace AsyncClient
 		#endregion
 
 		#region engine forms and partitions
-		/// <summary>The command a user chose on a form the engine asked for. This engine's forms
-		/// carry their work in their viewer commands, so it has nothing more to do.</summary>
+		/// <summary>The engine's commands on the buttons of its forms (98 starts the product's
+		/// import tool in the viewer).</summary>
+		private const int CmdCancel = 1, CmdOpen = 2, CmdImport = 98;
+
+		/// <summary>The command a user chose on a form the engine asked for: on the open-file form,
+		/// Open reads the chosen file and Cancel ends the opening.</summary>
 		public void SendFormCommand(int cmd, UserForm form)
 		{
+			if (form.IdDialog != 5)
+				return;
+			string fname = form.Controls.Count > 4 ? form.Controls[4].Text : "";
+			Post(RequestKind.Parse, s =>
+			{
+				if (cmd != CmdOpen || String.IsNullOrEmpty(fname))
+				{
+					CancelFinishDelegate cancel = OnCancelFinish;
+					if (cancel != null)
+						Raise(() => cancel(true, false));
+					return;
+				}
+				Init init = new Init { Fname = fname, SilentMode = s.Init.SilentMode, LicenseVersion = s.Init.LicenseVersion };
+				if (!OpenDocument(s, fname))
+				{
+					s.Init = init;
+					NoData(s);
+					return;
+				}
+				GetTreeRootDelegate ev = OnGetTreeRoot;
+				NodeInfo root = s.Doc.Root();
+				if (ev != null)
+					Raise(() => ev(root, fname));
+				Parse(s, init);
+			});
+		}
+
+		private void AskFile(string folder)
+		{
+			FormDelegate ev = OnShowForm;
+			if (ev == null)
+				return;
+			UserForm form = new UserForm { IdDialog = 5 };
+			form.Controls.Add(new Control { Type = ControlType.TypeText, Text = "Select the file to open in " + folder });
+			form.Controls.Add(new Control { Type = ControlType.TypeText, Text = folder });
+			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&Cancel", Cmd = CmdCancel });
+			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&Open", Cmd = CmdOpen, DefaultButton = true });
+			form.Controls.Add(new Control { Type = ControlType.TypeText });
+			Raise(() => ev(form));
+		}
+
+		/// <summary>Saved SQL scripts: their list is written beside them and the engine offers to
+		/// import them (command 98, with the list as its parameter).</summary>
+		private void AskImport(string target, List<string> scripts)
+		{
+			string list = Path.Combine(target, "scripts.txt");
+			try
+			{
+				File.WriteAllLines(list, scripts.ToArray());
+			}
+			catch (Exception e)
+			{
+				Trace.WriteLine("[AsyncClient] script list: " + e.Message);
+				return;
+			}
+			FormDelegate ev = OnShowForm;
+			if (ev == null)
+				return;
+			UserForm form = new UserForm { IdDialog = 1, StringParam = list };
+			form.Controls.Add(new Control { Type = ControlType.TypeText, Text = String.Format("{0} SQL scripts were saved to {1}. Import them into the database now?", scripts.Count, target) });
+			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&No", Cmd = CmdCancel });
+			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&Yes", Cmd = CmdImport, DefaultButton = true });
+			Raise(() => ev(form));
 		}
 
 		public void GetPartitions(ref TableEx table)

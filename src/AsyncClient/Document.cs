@@ -86,6 +86,18 @@ namespace AsyncClient
 			Size = m_dll.Count(m_handle, 3);
 		}
 
+		private static readonly string[] ScriptWords = { "CREATE", "INSERT", "DROP", "ALTER", "UPDATE", "DELETE", "USE", "SET", "REPLACE", "LOCK", "UNLOCK", "--", "/*" };
+
+		/// <summary>A record that is an SQL script: its body starts with a statement or a comment.</summary>
+		public bool IsScript(int record)
+		{
+			string body = Text(record).Body.TrimStart().ToUpperInvariant();
+			foreach (string w in ScriptWords)
+				if (body.StartsWith(w))
+					return true;
+			return false;
+		}
+
 		public bool Save(int record, string path)
 		{
 			return m_dll.Save(m_handle, record, path) == 0;

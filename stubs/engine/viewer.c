@@ -11,6 +11,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 
 typedef struct { int parent; char name[256]; } ug_sec;
 typedef struct { int section; long offset; int length; } ug_rec;
@@ -30,9 +31,10 @@ typedef struct {
 
 void *ug_open(const char *path)
 {
-	FILE *f = fopen(path, "rb");
+	struct stat st;
+	FILE *f;
 	ug_doc *d;
-	if (!f)
+	if (stat(path, &st) != 0 || !S_ISREG(st.st_mode) || !(f = fopen(path, "rb")))
 		return NULL;
 	d = calloc(1, sizeof *d);
 	fseek(f, 0, SEEK_END);
