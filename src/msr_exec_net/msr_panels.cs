@@ -13,6 +13,8 @@ using System.Data.SqlClient;
 
 namespace msr_exec_net
 {
+    using Installation = belrara.Installation;
+
     class msr_panels : base_exec_panels
     {
         public enum Options
