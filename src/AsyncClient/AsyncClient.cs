@@ -638,6 +638,9 @@ namespace AsyncClient
 				}
 				records = new List<int>(new SortedSet<int>(records));
 				string target = String.IsNullOrEmpty(rec.Fname) ? Path.GetDirectoryName(Path.GetFullPath(doc.FileName)) : rec.Fname;
+				// in batch mode every file gets a folder of its own in the target
+				if (s.Init.SilentMode)
+					target = Path.Combine(target, Document.Sanitize(Path.GetFileNameWithoutExtension(doc.FileName)));
 				int saved = 0;
 				List<string> scripts = new List<string>();
 				for (int i = 0; i < records.Count; i++)
