@@ -671,9 +671,10 @@ namespace AsyncClient
 						Progress("Saving " + subject, (i + 1) * 100 / records.Count);
 				}
 				SilentStatus(s, String.Format("{0} of {1} items saved to {2}", saved, records.Count, target));
+				string list = scripts.Count > 0 ? WriteScriptList(target, scripts) : null;
 				RaiseEmpty(OnRecoverFinish);
-				if (scripts.Count > 0 && !s.Init.SilentMode)
-					AskImport(target, scripts);
+				if (list != null && !s.Init.SilentMode)
+					AskImport(list, target, scripts.Count);
 			});
 		}
 
@@ -759,25 +760,31 @@ namespace AsyncClient
 			Raise(() => ev(form));
 		}
 
-		/// <summary>Saved SQL scripts: their list is written beside them and the engine offers to
-		/// import them (command 98, with the list as its parameter).</summary>
-		private void AskImport(string target, List<string> scripts)
+		/// <summary>The list of the saved SQL scripts, written beside them; null when it can't be.</summary>
+		private static string WriteScriptList(string target, List<string> scripts)
 		{
 			string list = Path.Combine(target, "scripts.txt");
 			try
 			{
 				File.WriteAllLines(list, scripts.ToArray());
+				return list;
 			}
 			catch (Exception e)
 			{
 				Trace.WriteLine("[AsyncClient] script list: " + e.Message);
-				return;
+				return null;
 			}
+		}
+
+		/// <summary>The engine offers to import the saved scripts (command 98, with their list as
+		/// its parameter).</summary>
+		private void AskImport(string list, string target, int count)
+		{
 			FormDelegate ev = OnShowForm;
 			if (ev == null)
 				return;
 			UserForm form = new UserForm { IdDialog = 1, StringParam = list };
-			form.Controls.Add(new Control { Type = ControlType.TypeText, Text = String.Format("{0} SQL scripts were saved to {1}. Import them into the database now?", scripts.Count, target) });
+			form.Controls.Add(new Control { Type = ControlType.TypeText, Text = String.Format("{0} SQL scripts were saved to {1}. Import them into the database now?", count, target) });
 			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&No", Cmd = CmdCancel });
 			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&Yes", Cmd = CmdImport, DefaultButton = true });
 			Raise(() => ev(form));
