@@ -394,7 +394,11 @@ namespace AsyncClient
 			if (s.Init.SilentMode)
 				RaiseEmpty(OnSilentNdr);
 			else
+			{
+				// the tree shows the "no data" status under its root, the viewer the no-data form
+				Notify(NotifyCode.OperationQueued, "NDR");
 				Notify(NotifyCode.NOTIFY_NEW_MSG, "NDR");
+			}
 		}
 
 		private void BuildIndex(Session s)
