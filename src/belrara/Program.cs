@@ -252,7 +252,8 @@ namespace belrara
         private static bool CheckBrowserVersion()
         {
             WebBrowser wb = new WebBrowser();
-            if (wb.Version.Major < 6)
+            // WebBrowser is Internet Explorer on Windows only; elsewhere (Mono) its version is another engine's
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT && wb.Version.Major < 6)
             {
                 ORMessageBox.Execute("TorviBex", OldIEMessage, "http://www.microsoft.com/download/", SystemIcons.Warning);
                 Application.Exit();
