@@ -24,6 +24,8 @@ using Control = System.Windows.Forms.Control;
 
 namespace WELVATOR
 {
+	using Installation = belrara.Installation;
+
     public class UGController
     {
 		[DllImport("user32.dll", EntryPoint = "GetFocus", CharSet = CharSet.Auto)]
@@ -160,8 +162,15 @@ namespace WELVATOR
 				}
 				return 0;
 			};
-			IAsyncResult res = m_main_form.BeginInvoke(mtd);
-			m_main_form.EndInvoke(res);
+			IAsyncResult res;
+			// On the UI thread itself EndInvoke would wait for a call that can't run (Mono)
+			if (m_main_form.InvokeRequired)
+			{
+				res = m_main_form.BeginInvoke(mtd);
+				m_main_form.EndInvoke(res);
+			}
+			else
+				mtd();
 			if (form.Controls.Count == 2)
 			{
 				Notify(UGCommand.ShowMessage, form.Controls[0].Text);

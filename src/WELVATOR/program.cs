@@ -28,7 +28,7 @@ namespace WELVATOR
 		Show,Hide,Enable,Disable
 	};
 	public enum StatusMessagePriority {MP_NORMAL, MP_PARSE, MP_RECOVER, MP_GETITEMS, MP_TOPLEVEL};
-	public enum State {ST_NONE, ST_PARSING, ST_SAVING, ST_PARSINGSAVING};
+	public enum State {ST_NONE, ST_PARSING, ST_SAVING, ST_PARSINGSAVING, ST_READY = ST_NONE};
 	public delegate void UGVisibilityChangedDelegate(UGVisibilityEventArgs e); //event handler
 
 	public enum TimerStateInfo {ST_START, ST_PAUSE};

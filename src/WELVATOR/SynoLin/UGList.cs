@@ -15,6 +15,7 @@ using AsyncClient.DataTypes.Full;
 using AsyncClient.DataTypes.Enums;
 
 using System.Reflection;
+using Control = System.Windows.Forms.Control;
 
 namespace WELVATOR.SynoLin
 {
@@ -750,7 +751,7 @@ namespace WELVATOR.SynoLin
                                         FlushItemCache();
                                     }
 
-                                    if (_listItemsCache.Count + _listItems.Count == currentNode.m_tot_items_cnt)
+                                    if ((ulong)(_listItemsCache.Count + _listItems.Count) == currentNode.m_tot_items_cnt)
                                     {
                                     
                                         FlushItemCache();

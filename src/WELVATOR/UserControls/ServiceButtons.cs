@@ -12,8 +12,6 @@ using AsyncClient.DataTypes.Enums;
 
 namespace WELVATOR.UserControls
 {
-    public delegate void UGVisibilityChangedDelegate(UGVisibilityEventArgs vargs);
-
     /// <summary>
     /// Control with service buttons
     /// </summary>

@@ -13,6 +13,7 @@ using Be.Windows.Forms;
 using RenriRel;
 using RenriRel.IconPack;
 using FileInfo = System.IO.FileInfo;
+using Control = System.Windows.Forms.Control;
 
 // ReSharper disable once CheckNamespace
 namespace WELVATOR.UserControls

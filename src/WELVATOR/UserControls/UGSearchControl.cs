@@ -20,7 +20,7 @@ namespace WELVATOR.UserControls
     public class UGSearchControl : UGContainer
     {
         private const string DateFormat = "dd.MM.yyyy";
-        private AsyncClient.SearchSystem.Searcher _searcher = null;
+        private global::AsyncClient.SearchSystem.Searcher _searcher = null;
         private Thread SearchThread;
         private volatile bool _stopSearchFlag;
         private int _totalFound;

@@ -8,10 +8,11 @@ using System.Windows.Forms;
 
 using AsyncClient;
 using AsyncClient.DataTypes.Full;
-using belrara.Installation;
+using static belrara.Installation;
 using WELVATOR;
 using WELVATOR.ServiceClasses;
 using WELVATOR.SynoLin;
+using FileInfo = System.IO.FileInfo;
 
 namespace WELVATOR.UserControls
 {
