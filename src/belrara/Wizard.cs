@@ -12,6 +12,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace belrara
@@ -131,6 +132,8 @@ namespace belrara
         private readonly Control _host;
         private readonly WizardContainer _container = new WizardContainer();
         private readonly Control _footer;
+        private Label _headerText;
+        private Label _messagesText;
         private bool _closed;
 
         /// <summary>
@@ -317,6 +320,9 @@ namespace belrara
             Renumber();
             StringBuilder html = new StringBuilder(HtmlStart);
             html.Append("<div class=\"page\">");
+            if (currentpage != null)
+                html.Append("<p class=\"title\">" + (currentpage.title ?? "") + "</p>");
+            html.Append("<p>");
             int step = 1;
             foreach (Page page in _pages)
             {
@@ -330,8 +336,8 @@ namespace belrara
                 html.Append("&nbsp;&nbsp; ");
                 step++;
             }
-            html.Append("</div></body></html>");
-            Misc.OpenNew(wHeader, html.ToString());
+            html.Append("</p></div></body></html>");
+            Show(wHeader, ref _headerText, html.ToString());
         }
 
         /// <summary>
@@ -387,12 +393,52 @@ namespace belrara
                 }
             }
             html.Append("</div></body></html>");
-            Misc.OpenNew(wMessages, html.ToString());
+            Show(wMessages, ref _messagesText, html.ToString());
+        }
+
+        /// <summary>
+        /// Writes the page into the browser. Where no HTML engine stands behind the browser (its
+        /// Document stays null, as under Mono), the same content is shown as plain text in a label
+        /// in the browser's place.
+        /// </summary>
+        private void Show(WebBrowser browser, ref Label text, string html)
+        {
+            Misc.OpenNew(browser, html);
+            if (browser.Document != null)
+            {
+                if (text != null)
+                    text.Visible = false;
+                browser.Visible = true;
+                return;
+            }
+            if (text == null)
+            {
+                text = new Label();
+                text.BackColor = browser.Parent.BackColor;
+                text.Padding = new Padding(6, 4, 6, 4);
+                text.Parent = browser.Parent;
+            }
+            text.Dock = browser.Dock;
+            text.Height = browser.Height;
+            text.Text = PlainText(html);
+            browser.Parent.Controls.SetChildIndex(text, browser.Parent.Controls.GetChildIndex(browser));
+            browser.Visible = false;
+            text.Visible = true;
+        }
+
+        private static string PlainText(string html)
+        {
+            int body = html.IndexOf("<body>", StringComparison.OrdinalIgnoreCase);
+            if (body >= 0)
+                html = html.Substring(body);
+            html = Regex.Replace(html, @"<\s*(br|/p|/div)\s*/?>", "\n", RegexOptions.IgnoreCase);
+            html = Regex.Replace(html, "<[^>]*>", "");
+            return System.Net.WebUtility.HtmlDecode(html).Replace("\u00A0", " ").Trim();
         }
 
         private const string HtmlStart = "<html><head><style type=\"text/css\">" +
             "body { margin: 0; } * { font-family: Tahoma, MS Sans Serif, Arial; font-size: 8pt; } " +
-            ".page { margin: 6px; } .error { color: #C00000; } .warning { color: #A06000; } .tip { color: #000080; }" +
+            ".page { margin: 6px; } .title { font-weight: bold; font-size: 10pt; } .error { color: #C00000; } .warning { color: #A06000; } .tip { color: #000080; }" +
             "</style></head><body>";
 
         private static bool IsReportPage(Page page)
@@ -414,6 +460,9 @@ namespace belrara
             if (report)
             {
                 // the report is written into the messages browser: it takes the page's place
+                if (_messagesText != null)
+                    _messagesText.Visible = false;
+                wMessages.Visible = true;
                 wMessages.Dock = DockStyle.Fill;
                 wMessages.BringToFront();
                 container.Visible = false;
