@@ -93,7 +93,7 @@ public class ImportToolTests
     static ExecForm Start(string scripts, string programFolder)
     {
         Environment.CurrentDirectory = programFolder;
-        Installation inst = new Installation(InstallationTests.MakeRoot(), true);
+        belrara.Installation inst = new belrara.Installation(InstallationTests.MakeRoot(), true);
         ExecForm form = new ExecForm(inst, new myr_panels(), scripts);
         form.Show();
         Application.DoEvents();
