@@ -18,7 +18,6 @@ namespace belrara
 		{
 			this.panels = panels;
 			Text = inst.GetProductName();
-			ClientSize = new Size(536, 486);
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			MaximizeBox = false;
 			StartPosition = FormStartPosition.CenterScreen;
