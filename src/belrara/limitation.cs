@@ -532,7 +532,7 @@ namespace belrara
                 Date = fi.CreationTime;
                 Size = fi.Length;
                 Type = GetFileType(path);
-                Name = path.Substring(path.LastIndexOf("\\") + 1);
+                Name = path.Substring(path.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 
                 string _NameNoExt = Name;
                 if (Name.LastIndexOf('.') != -1)
@@ -558,7 +558,7 @@ namespace belrara
                 Path = path;
                 Date = DateTime.MinValue;
                 Size = Int32.MinValue;
-                Name = path.Substring(path.LastIndexOf("\\") + 1);
+                Name = path.Substring(path.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 
                 string _NameNoExt = Name;
                 if (Name.LastIndexOf('.') != -1)
@@ -578,7 +578,7 @@ namespace belrara
                 Path = path;
                 Date = DateTime.MinValue;
                 Size = Int32.MinValue;
-                Name = path.Substring(path.LastIndexOf("\\") + 1);
+                Name = path.Substring(path.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
 
                 string _NameNoExt = Name;
                 if (Name.LastIndexOf('.') != -1)
