@@ -419,8 +419,9 @@ namespace belrara
                 text.Parent = browser.Parent;
             }
             text.Dock = browser.Dock;
-            text.Height = browser.Height;
             text.Text = PlainText(html);
+            Size needed = TextRenderer.MeasureText(text.Text, text.Font, new Size(browser.Width - text.Padding.Horizontal, 0), TextFormatFlags.WordBreak);
+            text.Height = Math.Max(browser.Height, needed.Height + text.Padding.Vertical);
             browser.Parent.Controls.SetChildIndex(text, browser.Parent.Controls.GetChildIndex(browser));
             browser.Visible = false;
             text.Visible = true;

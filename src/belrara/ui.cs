@@ -18,17 +18,18 @@ namespace belrara
     public partial class ui : Form
     {
         /// <summary>
-        /// The licence the wizard runs under. The first four are the key's LicenseType values.
+        /// The licence the wizard runs under. NoLicense to ServiceVersion are the key's
+        /// LicenseType values (-1: no key, 0: a suite demo).
         /// </summary>
         public enum LicenseVersion
         {
-            NoLicense = 0,
+            NoLicense = -1,
+            DemoVersion = 0,
             StandardVersion = 1,
             EnterpriseVersion = 2,
             ServiceVersion = 3,
-            DemoVersion = 4,
-            DemoVersion11 = 5,
-            Trial = 6
+            DemoVersion11 = 4,
+            Trial = 5
         }
 
         public class reportView
@@ -178,7 +179,6 @@ namespace belrara
             CreateFrame();
             _panels.HidePages();
             _wizard.Result.WizardFunctionality = Wizard.Fuctionality.LicenseManager;
-            mHelpLM.Visible = false;
 
             PanelsOrlm.LaunchLmParams pars = PanelsOrlm.LaunchLmParams.NoMode;
             if (_mode == MainMode.RunLMActivate || _mode == MainMode.RunLMActivateUG)
@@ -210,6 +210,8 @@ namespace belrara
             string licenseName = Enum.GetName(typeof(LicenseVersion), _license);
             toolStripStatusLabelLicense.Text = _inst.Resource("App/Resources/ui/statusStrip/toolStripStatusLabelLicense/Text[@Name='" + licenseName + "']",
                                                               Key.GetLicenseString(_license));
+            // a demo engine has no licence to manage
+            mHelpLM.Visible = _license != LicenseVersion.DemoVersion && !IsLicenseManagerMode(_mode);
         }
 
         /// <summary>
