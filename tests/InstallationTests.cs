@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using belrara;
 using Xunit;
 
 public class InstallationTests
@@ -18,7 +17,7 @@ public class InstallationTests
     [Fact]
     public void ShippedResourceFileValidatesAndServesResources()
     {
-        Installation inst = new Installation(MakeRoot(), true);
+        belrara.Installation inst = new belrara.Installation(MakeRoot(), true);
 
         Assert.Equal("myr", inst.CurrentProduct);
         Assert.True(inst.IsResourcesValid());
@@ -32,7 +31,7 @@ public class InstallationTests
     {
         string exe = MakeRoot(xml => xml.Replace("<value>22</value>", "<value>23</value>"));
 
-        Exception e = Assert.ThrowsAny<Exception>(() => new Installation(exe, true));
+        Exception e = Assert.ThrowsAny<Exception>(() => new belrara.Installation(exe, true));
         Assert.StartsWith("Configuration file is broken", e.Message);
     }
 }
