@@ -151,6 +151,27 @@ namespace belrara.Tests
             return wizard.currentpage.messages.Select(m => m.message).ToArray();
         }
 
+        [Theory]
+        [InlineData(MainMode.RunLMNormal, "pMode")]
+        [InlineData(MainMode.RunLMActivate, "pKey")]
+        [InlineData(MainMode.RunLMDeactivate, "pKey")]
+        [InlineData(MainMode.RunLMNormalUG, "pMode")]
+        [InlineData(MainMode.RunLMActivateUG, "pKey")]
+        [InlineData(MainMode.RunLMDeactivateUG, "pKey")]
+        public void LicenceManagerOpensInEachMode(MainMode mode, string firstPage)
+        {
+            Wizard wizard;
+            using (ui lm = OpenLicenceManager(mode, out wizard))
+            {
+                Assert.Equal(Wizard.Fuctionality.LicenseManager, wizard.Result.WizardFunctionality);
+                Assert.Equal(firstPage, wizard.currentpage.controls.Name);
+                bool deactivate = mode == MainMode.RunLMDeactivate || mode == MainMode.RunLMDeactivateUG;
+                if (firstPage == "pKey")
+                    Assert.Equal(deactivate, Find<TextBox>(lm, "pKey_tName").ReadOnly);
+                Assert.Equal(!deactivate && firstPage == "pKey", wizard.Result.Activation);
+            }
+        }
+
         [Fact]
         public void LicenceManagerRefusesAnEmptyAndAMalformedKey()
         {
