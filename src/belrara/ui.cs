@@ -176,6 +176,9 @@ namespace belrara
 
         private void StartLicenseManager()
         {
+            _license = _inst.GetDllLicenseVersion();
+            if (_license != LicenseVersion.DemoVersion && _keyWorker.LicenseType > (int)LicenseVersion.DemoVersion)
+                _license = (LicenseVersion)_keyWorker.LicenseType;
             CreateFrame();
             _panels.HidePages();
             _wizard.Result.WizardFunctionality = Wizard.Fuctionality.LicenseManager;
