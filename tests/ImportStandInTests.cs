@@ -3,6 +3,7 @@ using System.Data.Odbc;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using belrara;
@@ -15,12 +16,10 @@ public class ImportStandInTests
     static readonly string Repo = FindRepo();
     static readonly string StandIns = Path.Combine(Repo, "out", "standins");
 
-    static string FindRepo()
+    // the checkout these tests were built from
+    static string FindRepo([CallerFilePath] string source = "")
     {
-        string dir = AppDomain.CurrentDomain.BaseDirectory;
-        while (dir != null && !File.Exists(Path.Combine(dir, ".ci", "standins.sh")))
-            dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-        return dir;
+        return Path.GetDirectoryName(Path.GetDirectoryName(source));
     }
 
     static string CopyData(string tool)
@@ -60,7 +59,7 @@ public class ImportStandInTests
         public Tool(base_exec_panels panels, string scripts)
         {
             Panels = panels;
-            Form = new ExecForm(new Installation(InstallationTests.MakeRoot(), false), panels, scripts);
+            Form = new ExecForm(new belrara.Installation(InstallationTests.MakeRoot(), false), panels, scripts);
             Form.Show();
             Application.DoEvents();
         }

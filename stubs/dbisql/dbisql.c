@@ -129,8 +129,10 @@ int main(int argc, char **argv)
         strncat(cmd, a, sizeof cmd - strlen(cmd) - 1);
     }
     if (!strncasecmp(cmd, "CONNECT USING", 13)) {           /* the statement given on the command line */
-        char cs[4096] = "", driver[256] = "SQL Anywhere 10", *q = strchr(cmd, '\''), *e;
-        if (q && (e = strrchr(q + 1, '\''))) snprintf(cs, sizeof cs, "%.*s", (int)(e - q - 1), q + 1);
+        char cs[4096] = "", driver[256] = "SQL Anywhere 10", *q = cmd + 13, *e;
+        while (isspace((unsigned char)*q)) q++;
+        if (*q == '\'' && (e = strrchr(q + 1, '\''))) snprintf(cs, sizeof cs, "%.*s", (int)(e - q - 1), q + 1);
+        else snprintf(cs, sizeof cs, "%s", q);              /* the quotes were taken by the command line */
         standin_attr(cs, "DRIVER", driver, sizeof driver);
         s.sa = 1;
         if (standin_connect(&s, driver, cs)) { report(&s, 0, cmd); return 1; }

@@ -1538,7 +1538,7 @@ namespace belrara.lnr_exec
             File.Delete(DataBasePath);
             Environment.CurrentDirectory = LotusPath;
             
-            DataBasePath = DataBasePath.Substring(0, DataBasePath.LastIndexOf('\\')+1);
+            DataBasePath = DataBasePath.Substring(0, DataBasePath.LastIndexOfAny(new char[] { '\\', '/' })+1);
             DataBasePath += LNR_ExecDefDatabaseName;
             
             ImporterPath = "Importer";
