@@ -461,12 +461,12 @@ namespace belrara
             if (report)
             {
                 // the report is written into the messages browser: it takes the page's place
+                container.Visible = false;
                 if (_messagesText != null)
                     _messagesText.Visible = false;
                 wMessages.Visible = true;
                 wMessages.Dock = DockStyle.Fill;
                 wMessages.BringToFront();
-                container.Visible = false;
             }
             else
             {
