@@ -854,7 +854,7 @@ namespace msr_exec_net
                     {
                         this.relPaths.Clear();
 
-                        string file = this.ScriptsPath.Substring(this.ScriptsPath.LastIndexOf('\\') + 1);
+                        string file = this.ScriptsPath.Substring(this.ScriptsPath.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                         this.relPaths.Add(file);
 
                         this.FillCheckList();
@@ -910,7 +910,7 @@ namespace msr_exec_net
             string szFS;
             try
             {
-                wizard.currentpage.RemoveMessage(pScripts_ScriptNotFound);
+                pge.RemoveMessage(pScripts_ScriptNotFound);
                 pScripts_ScriptNotFound = null;
                 foreach (string relPath in relPaths)
                 {
