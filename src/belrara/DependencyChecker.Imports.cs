@@ -1,3 +1,7 @@
+/*
+ * The import walk of DependencyChecker: the names of the modules a product DLL imports from,
+ * read from its import directory (kernel32 LoadLibraryEx, Dbghelp ImageDirectoryEntryToData).
+ */
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
