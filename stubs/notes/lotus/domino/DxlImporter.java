@@ -25,7 +25,7 @@ public class DxlImporter {
         Element root;
         try {
             DocumentBuilder builder = DocumentBuilderFactory.newInstance().newDocumentBuilder();
-            builder.setErrorHandler(null);
+            builder.setErrorHandler(new org.xml.sax.helpers.DefaultHandler());
             root = builder.parse(new InputSource(new StringReader(dxl))).getDocumentElement();
         } catch (SAXParseException e) {
             log.append(String.format("<fatalerror line='%d' column='%d'>%s</fatalerror>", e.getLineNumber(), e.getColumnNumber(), escape(e.getMessage())));
