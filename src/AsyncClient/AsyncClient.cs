@@ -5,7 +5,10 @@
  * tree root, the root layer once the file is read (each node, then its item and sub-node counts
  * as they are asked), items then items-read, data of a node or item, progress, recover finish,
  * cancel finish, and the notifications (PARSED, MsgParseFinished, OperationDone, ActivateSearch).
- * A handler's QueryState answer of Stop (or a break) ends the listing it came from.
+ * A handler's QueryState answer of Stop (or a break) ends the listing it came from. The engine
+ * asks for forms (OnShowForm): the partition table, which file to open in a partition's folder,
+ * what to do with damaged data, whether to import saved SQL scripts; the viewer answers with
+ * SendFormCommand.
  */
 using System;
 using System.Collections.Generic;
@@ -83,6 +86,8 @@ namespace AsyncClient
 			public volatile bool StopParse;
 			public volatile bool StopRecover;
 			public volatile bool Closed;
+			/// <summary>The command chosen on the engine's settings form.</summary>
+			public int Answer;
 		}
 
 		private Session m_session;
@@ -367,8 +372,12 @@ namespace AsyncClient
 				};
 				if (ev != null)
 					Raise(() => ev(c));
+				if (!init.SilentMode && AskDamaged(s, doc))
+					doc.SkipDamaged();
 			}
-			if (doc.Records.Count == 0)
+			List<int> listed = new List<int>();
+			doc.AllRecords(-1, listed);
+			if (listed.Count == 0)
 			{
 				NoData(s);
 				return;
@@ -717,12 +726,14 @@ namespace AsyncClient
 		#region engine forms and partitions
 		/// <summary>The engine's commands on the buttons of its forms (98 starts the product's
 		/// import tool in the viewer).</summary>
-		private const int CmdCancel = 1, CmdOpen = 2, CmdImport = 98;
+		private const int CmdCancel = 1, CmdOpen = 2, CmdKeep = 3, CmdSkip = 4, CmdImport = 98;
 
 		/// <summary>The command a user chose on a form the engine asked for: on the open-file form,
 		/// Open reads the chosen file and Cancel ends the opening.</summary>
 		public void SendFormCommand(int cmd, UserForm form)
 		{
+			if (form.IdDialog == 2 && m_session != null)
+				m_session.Answer = cmd;
 			if (form.IdDialog != 5)
 				return;
 			string fname = form.Controls.Count > 4 ? form.Controls[4].Text : "";
@@ -748,6 +759,23 @@ namespace AsyncClient
 					Raise(() => ev(root, fname));
 				Parse(s, init);
 			});
+		}
+
+		/// <summary>The engine's settings for a file with damaged data: keep the items holding it,
+		/// or leave them out. The viewer answers while the form is shown (SendFormCommand).</summary>
+		private bool AskDamaged(Session s, Document doc)
+		{
+			FormDelegate ev = OnShowForm;
+			if (ev == null)
+				return false;
+			UserForm form = new UserForm { IdDialog = 2 };
+			form.Controls.Add(new Control { Type = ControlType.TypeText, Text = String.Format(
+				"{0} bytes of {1} are damaged (not text). Items holding damaged data can be kept or left out.", doc.Damaged, Path.GetFileName(doc.FileName)) });
+			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&Keep damaged items", Cmd = CmdKeep });
+			form.Controls.Add(new Control { Type = ControlType.TypeButton, Text = "&Leave them out", Cmd = CmdSkip, DefaultButton = true });
+			s.Answer = 0;
+			Raise(() => ev(form));
+			return s.Answer == CmdSkip;
 		}
 
 		private void AskFile(string folder)

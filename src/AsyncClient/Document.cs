@@ -98,6 +98,14 @@ namespace AsyncClient
 			return false;
 		}
 
+		/// <summary>Leaves the records holding damaged bytes (neither text nor line ends) out of
+		/// their folders.</summary>
+		public void SkipDamaged()
+		{
+			foreach (SectionRecord sec in Sections)
+				sec.Records.RemoveAll(r => Array.Exists(Bytes(r), b => (b < 32 && b != 9 && b != 10 && b != 13) || b == 127));
+		}
+
 		public bool Save(int record, string path)
 		{
 			return m_dll.Save(m_handle, record, path) == 0;
