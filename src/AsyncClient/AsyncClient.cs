@@ -88,6 +88,9 @@ namespace AsyncClient
 			public volatile bool Closed;
 			/// <summary>The command chosen on the engine's settings form.</summary>
 			public int Answer;
+			/// <summary>Indexes the read file for search beside the worker.</summary>
+			public Thread Indexer;
+			public volatile bool StopIndex;
 		}
 
 		private Session m_session;
@@ -177,6 +180,7 @@ namespace AsyncClient
 					Trace.WriteLine("[AsyncClient] " + e);
 				}
 			}
+			StopIndexer(s);
 			if (s.Doc != null)
 				s.Doc.Close();
 			s.Doc = null;
@@ -265,6 +269,7 @@ namespace AsyncClient
 		{
 			if (s.Doc != null && s.Doc.FileName == fname && !s.Doc.Parsed)
 				return true;
+			StopIndexer(s);
 			if (s.Doc != null)
 				s.Doc.Close();
 			s.RootLayerPending = false;
@@ -410,18 +415,43 @@ namespace AsyncClient
 			}
 		}
 
+		/// <summary>Indexes the records for search on a thread of its own, with progress; search
+		/// is offered when it is done.</summary>
 		private void BuildIndex(Session s)
 		{
 			Document doc = s.Doc;
+			StopIndexer(s);
+			s.Indexer = new Thread(() => Index(s, doc));
+			s.Indexer.Name = "AsyncClient index";
+			s.Indexer.IsBackground = true;
+			s.Indexer.Start();
+		}
+
+		private static void StopIndexer(Session s)
+		{
+			Thread indexer = s.Indexer;
+			if (indexer == null)
+				return;
+			s.StopIndex = true;
+			if (indexer != Thread.CurrentThread)
+				indexer.Join();
+			s.Indexer = null;
+			s.StopIndex = false;
+		}
+
+		private void Index(Session s, Document doc)
+		{
 			IndexDelegate ev = OnIndexChanged;
 			ulong total = (ulong)doc.Records.Count;
 			for (int r = doc.Index.Count; r < doc.Records.Count; r++)
 			{
-				if (s.StopParse)
+				if (s.StopIndex || s.StopParse)
 					return;
 				DataTypes.Small.RecordText rt = doc.Text(r);
-				doc.Index.Add((rt.Subject + "\n" + String.Join("\n", rt.Headers.ConvertAll(h => h.Value).ToArray()) + "\n" + rt.Body).ToLowerInvariant());
-				ulong indexed = (ulong)doc.Index.Count;
+				string text = (rt.Subject + "\n" + String.Join("\n", rt.Headers.ConvertAll(h => h.Value).ToArray()) + "\n" + rt.Body).ToLowerInvariant();
+				lock (doc.Index)
+					doc.Index.Add(text);
+				ulong indexed = (ulong)r + 1;
 				if (ev != null && (indexed % 50 == 0 || indexed == total))
 					Raise(() => ev((int)(total - indexed), total, indexed, "Indexing " + Path.GetFileName(doc.FileName)));
 			}

@@ -55,7 +55,9 @@ namespace AsyncClient.SearchSystem
 
 		private bool Matches(int record, List<FindField> fields)
 		{
-			string text = record < m_doc.Index.Count ? m_doc.Index[record] : "";
+			string text;
+			lock (m_doc.Index)
+				text = record < m_doc.Index.Count ? m_doc.Index[record] : "";
 			RecordText rt = m_doc.Text(record);
 			foreach (FindField f in fields)
 			{
