@@ -91,6 +91,8 @@ namespace AsyncClient
 			/// <summary>Indexes the read file for search beside the worker.</summary>
 			public Thread Indexer;
 			public volatile bool StopIndex;
+			/// <summary>The viewer has the tree root of the file opened.</summary>
+			public bool RootSent;
 		}
 
 		private Session m_session;
@@ -273,6 +275,7 @@ namespace AsyncClient
 			if (s.Doc != null)
 				s.Doc.Close();
 			s.RootLayerPending = false;
+			s.RootSent = false;
 			s.Doc = String.IsNullOrEmpty(fname) ? null : Document.Open(s.Dll, fname);
 			return s.Doc != null;
 		}
@@ -283,11 +286,17 @@ namespace AsyncClient
 			{
 				if (!OpenDocument(s, fname))
 					return;
-				GetTreeRootDelegate ev = OnGetTreeRoot;
-				NodeInfo root = s.Doc.Root();
-				if (ev != null)
-					Raise(() => ev(root, fname));
+				SendTreeRoot(s, fname);
 			});
+		}
+
+		private void SendTreeRoot(Session s, string fname)
+		{
+			GetTreeRootDelegate ev = OnGetTreeRoot;
+			NodeInfo root = Document.RootNode(fname);
+			s.RootSent = true;
+			if (ev != null)
+				Raise(() => ev(root, fname));
 		}
 
 		public void GetRootLayer()
@@ -403,6 +412,9 @@ namespace AsyncClient
 		/// <summary>Nothing could be read: the reading ends, and the viewer is told there is no data.</summary>
 		private void NoData(Session s)
 		{
+			// a file that can't be read still has its root, under which the viewer tells of it
+			if (!s.RootSent)
+				SendTreeRoot(s, s.Init.Fname);
 			Notify(NotifyCode.PARSED, s.Init.Fname);
 			Notify(NotifyCode.MsgParseFinished, s.Init.Fname);
 			if (s.Init.SilentMode)
@@ -783,10 +795,7 @@ namespace AsyncClient
 					NoData(s);
 					return;
 				}
-				GetTreeRootDelegate ev = OnGetTreeRoot;
-				NodeInfo root = s.Doc.Root();
-				if (ev != null)
-					Raise(() => ev(root, fname));
+				SendTreeRoot(s, fname);
 				Parse(s, init);
 			});
 		}

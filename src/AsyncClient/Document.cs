@@ -149,10 +149,16 @@ namespace AsyncClient
 		#region nodes and items
 		public NodeInfo Root()
 		{
+			return RootNode(FileName);
+		}
+
+		/// <summary>The tree root of a file, which is there even when the file can't be read.</summary>
+		public static NodeInfo RootNode(string fname)
+		{
 			NodeInfo node = new NodeInfo();
 			node.Description = Id(RootId, ObjId.TypeNode, null);
 			node.Description.Alias = "root";
-			node.Name = Path.GetFileName(FileName);
+			node.Name = Path.GetFileName(fname);
 			node.ListMode = ListMode.None;
 			node.CountType = SubView.SubNodes;
 			return node;
