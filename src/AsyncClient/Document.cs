@@ -174,7 +174,7 @@ namespace AsyncClient
 			node.Description.Alias = "folder";
 			node.Name = sec.Name;
 			node.ListMode = sec.Records.Count > PageSize ? ListMode.CompleteList
-				: sec.Records.Count > 0 ? ListMode.Normal : ListMode.None;
+				: sec.Records.Count > 0 ? ListMode.GET_LAZY : ListMode.None;
 			node.CountType = sec.Records.Count > 0 ? SubView.Items : SubView.SubNodes;
 			return node;
 		}

@@ -35,13 +35,12 @@ namespace AsyncClient.DataTypes.Enums
 		ViewExternalCall
 	}
 
-	/// <summary>None: the node has no items; Normal: its items come with GetItems;
-	/// GET_LAZY: each item is shown as it comes; CompleteList: the items come page by page;
-	/// Manual: items are added to the node as they are found.</summary>
+	/// <summary>None: the node has no items; GET_LAZY: its items come with GetItems, each shown
+	/// as it comes; CompleteList: the items come page by page; Manual: items are added to the
+	/// node as they are found.</summary>
 	public enum ListMode
 	{
 		None,
-		Normal,
 		GET_LAZY,
 		CompleteList,
 		Manual
