@@ -97,8 +97,6 @@ namespace AsyncClient
 
 		private Session m_session;
 		private int m_connects;
-		private ulong m_filter;
-		private string m_dll_name;
 
 		public AsyncClient(string dllName)
 		{
@@ -109,7 +107,6 @@ namespace AsyncClient
 		/// <summary>Loads the engine and starts the worker that answers the requests.</summary>
 		public void Open(string dllName)
 		{
-			m_dll_name = dllName;
 			Session s = new Session();
 			s.Dll = EngineDll.Load(dllName);
 			s.Worker = new Thread(() => Work(s));
@@ -127,6 +124,7 @@ namespace AsyncClient
 				return;
 			lock (s.Queue)
 			{
+				s.Closed = true;
 				s.StopParse = s.StopRecover = true;
 				s.Queue.Clear();
 				s.Queue.AddLast(new Request(RequestKind.Exit, null));
@@ -134,7 +132,6 @@ namespace AsyncClient
 			}
 			if (Thread.CurrentThread != s.Worker)
 				s.Worker.Join(3000);
-			s.Closed = true;
 		}
 
 		/// <summary>True when the engine is loaded; the engine then tells it is initialised.</summary>
@@ -154,6 +151,8 @@ namespace AsyncClient
 				return;
 			lock (s.Queue)
 			{
+				if (s.Closed)
+					return;
 				s.Queue.AddLast(new Request(kind, () => run(s)));
 				Monitor.Pulse(s.Queue);
 			}
@@ -241,8 +240,7 @@ namespace AsyncClient
 			return new List<string> { "Text and dump files (*.txt;*.log;*.dmp;*.dump)|*.txt;*.log;*.dmp;*.dump" };
 		}
 
-		/// <summary>The product the engine serves: its code as the product list numbers it is
-		/// not known to this engine, which gives 0.</summary>
+		/// <summary>The code of the product the engine serves; this engine carries none and gives 0.</summary>
 		public int GetProductCode()
 		{
 			return 0;
@@ -480,9 +478,10 @@ namespace AsyncClient
 			return section != -2;
 		}
 
+		/// <summary>The node the viewer shows. This engine reads every node alike, so it does not
+		/// narrow its work to it.</summary>
 		public void SetFilter(ulong filter)
 		{
-			m_filter = filter;
 		}
 
 		public void GetSubLayer(ObjId obj)
@@ -742,6 +741,8 @@ namespace AsyncClient
 				return;
 			lock (s.Queue)
 			{
+				if (s.Closed)
+					return;
 				if (stopParse)
 					s.StopParse = true;
 				if (stopRecover)
