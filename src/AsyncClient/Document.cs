@@ -246,9 +246,10 @@ namespace AsyncClient
 			return true;
 		}
 
+		/// <summary>A column of an item; every column tells the item can be checked.</summary>
 		private static SimpleField Column(string name, string text)
 		{
-			return new SimpleField { Name = name, Text = text, Type = SimpleField.FlagText };
+			return new SimpleField { Name = name, Text = text, Type = SimpleField.FlagText, HasCheck = true };
 		}
 
 		public ItemInfo Item(int record)
@@ -258,9 +259,7 @@ namespace AsyncClient
 			ItemInfo item = new ItemInfo();
 			item.Description = Id(ItemId(record), ObjId.TypeItem, NodeObj(rec.Section));
 			item.Description.Alias = "records";
-			SimpleField first = Column("Item", "#" + (Sections[rec.Section].Records.IndexOf(record) + 1));
-			first.HasCheck = true;
-			item.Data.Add(first);
+			item.Data.Add(Column("Item", "#" + (Sections[rec.Section].Records.IndexOf(record) + 1)));
 			item.Data.Add(Column("Subject", rt.Subject));
 			SimpleField size = Column("Size", rec.Length.ToString());
 			size.Type |= SimpleField.FlagDigit;
