@@ -1,0 +1,129 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace belrara.Tests
+{
+    // The recovery wizard as Program.Main opens it: ui in the normal mode, its pages driven by their buttons.
+    public class WizardTests
+    {
+        private static ui OpenWizard(out Wizard wizard, out Panels panels)
+        {
+            string exe = InstallationTests.MakeRoot();
+            File.Copy(Path.Combine(RecoveryTests.InstallFolder, "myrdemo.dll"), Path.Combine(Path.GetDirectoryName(exe), "myrdemo.dll"));
+            ui form = new ui(MainMode.RunNormal, new Installation(exe, true));
+            form.Show();
+            Application.DoEvents();
+            wizard = (Wizard)Field(form, "_wizard");
+            panels = (Panels)Field(form, "_panels");
+            return form;
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Click(Control form, string button)
+        {
+            ((Button)form.Controls.Find(button, true).Single()).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void WaitFor(Func<bool> done, string what)
+        {
+            DateTime end = DateTime.Now.AddSeconds(60);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException(what);
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void NextAndPreviousMoveBetweenThePagesAndAnEmptyListStaysOnTheFilesPage()
+        {
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                Assert.Equal("pStart", wizard.currentpage.controls.Name);
+                Click(form, "pFooter_bNext");
+                Assert.Equal("pFiles", wizard.currentpage.controls.Name);
+
+                Click(form, "pFooter_bNext");
+                Assert.Equal("pFiles", wizard.currentpage.controls.Name);
+                Assert.Contains(wizard.currentpage.messages, m => m.message.Contains("at least one file"));
+
+                Click(form, "pFooter_bPrevious");
+                Assert.Equal("pStart", wizard.currentpage.controls.Name);
+            }
+        }
+
+        [Fact]
+        public void TwoFilesAreRecoveredThroughThePagesIntoTheChosenFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "wiz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string[] files = { Path.Combine(dir, "orders.frm"), Path.Combine(dir, "clients.frm") };
+            File.WriteAllText(files[0], "INSERT INTO orders VALUES (1, 'first order')\n\u0001\u0002");
+            File.WriteAllText(files[1], "INSERT INTO clients VALUES (7, 'a client')\n");
+            string output = Path.Combine(dir, "recovered");
+            Directory.CreateDirectory(output);
+
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                Click(form, "pFooter_bNext");
+                typeof(Panels).GetMethod("StartAddFilesToListThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panels, new object[] { files });
+                DataGridView grid = (DataGridView)form.Controls.Find("pFiles_dgvFiles", true).Single();
+                WaitFor(() => grid.Rows.Count == 2 && form.Controls.Find("pFiles_bAddFiles", true).Single().Enabled, "files added");
+
+                while (wizard.currentpage.controls.Name != "pSave")
+                    Click(form, "pFooter_bNext");
+                // as the folder dialog of "Select a different folder" sets it
+                form.Controls.Find("pSave_rOutFolder", true).Single().Text = output;
+                Click(form, "pFooter_bNext");
+
+                WaitFor(() => wizard.currentpage.controls.Name == "pReport" && wizard.status != Wizard.Status.Executing, "recovery ended");
+                string[] results = Directory.GetDirectories(output).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+                Assert.Equal(2, results.Length);
+                Assert.StartsWith("Recovered clients.frm", results[0]);
+                Assert.StartsWith("Recovered orders.frm", results[1]);
+                Assert.Contains("first order", File.ReadAllText(Path.Combine(output, results[1], "orders.frm.sql")));
+            }
+        }
+
+        [Fact]
+        public void AboutOpensFromTheHelpMenuAndOkClosesIt()
+        {
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                About shown = null;
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += delegate
+                {
+                    shown = Application.OpenForms.OfType<About>().FirstOrDefault();
+                    if (shown != null)
+                    {
+                        timer.Stop();
+                        Click(shown, "pAbout_bOk");
+                    }
+                };
+                timer.Start();
+                typeof(ui).GetMethod("mHelpAbout_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+
+                Assert.NotNull(shown);
+                Assert.True(shown.IsDisposed);
+            }
+        }
+    }
+}
