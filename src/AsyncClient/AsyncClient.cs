@@ -97,6 +97,9 @@ namespace AsyncClient
 
 		private Session m_session;
 		private int m_connects;
+		/// <summary>The session whose worker (or indexer) runs on this thread.</summary>
+		[ThreadStatic]
+		private static Session t_session;
 
 		public AsyncClient(string dllName)
 		{
@@ -116,7 +119,9 @@ namespace AsyncClient
 			s.Worker.Start();
 		}
 
-		/// <summary>Stops what the engine does, closes the file and the worker.</summary>
+		/// <summary>Stops what the engine does and has the worker close the file and end. The
+		/// worker may be inside a handler waiting for the caller's thread, so it is not waited for
+		/// long; a closed session raises no more events.</summary>
 		public void Close()
 		{
 			Session s = m_session;
@@ -131,7 +136,7 @@ namespace AsyncClient
 				Monitor.Pulse(s.Queue);
 			}
 			if (Thread.CurrentThread != s.Worker)
-				s.Worker.Join(3000);
+				s.Worker.Join(200);
 		}
 
 		/// <summary>True when the engine is loaded; the engine then tells it is initialised.</summary>
@@ -160,6 +165,7 @@ namespace AsyncClient
 
 		private void Work(Session s)
 		{
+			t_session = s;
 			while (true)
 			{
 				Request r;
@@ -196,6 +202,8 @@ namespace AsyncClient
 
 		private QueryState Raise(Func<QueryState> raise)
 		{
+			if (t_session != null && t_session.Closed)
+				return QueryState.Stop;
 			try
 			{
 				return raise();
@@ -451,6 +459,7 @@ namespace AsyncClient
 
 		private void Index(Session s, Document doc)
 		{
+			t_session = s;
 			IndexDelegate ev = OnIndexChanged;
 			ulong total = (ulong)doc.Records.Count;
 			for (int r = doc.Index.Count; r < doc.Records.Count; r++)
