@@ -96,6 +96,28 @@ namespace belrara.Tests
         }
 
         [Fact]
+        public void CancellingTheReadingEndsItWithoutTheTreeOrTheReadNotifications()
+        {
+            string file = Path.Combine(m_dir, "big.txt");
+            using (StreamWriter w = new StreamWriter(file))
+                for (int i = 0; i < 100000; i++)
+                    w.Write("[F" + (i / 1000) + "]\nSubject: s" + i + "\nline\n\n");
+            Assert.True(m_client.Connect());
+            m_client.GetTreeRoot(file);
+            m_client.Init(new Init { Fname = file });
+            m_client.Cancel(true, false);
+            Assert.True(m_done.WaitOne(10000));
+            Thread.Sleep(300);
+            lock (m_events)
+            {
+                Assert.Equal("cancel finish True False", m_events.Last());
+                Assert.DoesNotContain("root layer", m_events);
+                Assert.DoesNotContain("PARSED", m_events);
+            }
+            Assert.Empty(m_nodes);
+        }
+
+        [Fact]
         public void AnItemsPreviewShowsItsTextFieldsAttachmentAndBytes()
         {
             Open(Sample);

@@ -369,12 +369,9 @@ namespace AsyncClient
 			int percent = 0;
 			while (percent < 100 && percent >= 0)
 			{
+				// a cancelled reading leaves the file unread: its root layer is not given
 				if (s.StopParse)
-				{
-					doc.Collect();
-					doc.Parsed = true;
 					return;
-				}
 				int last = percent;
 				percent = doc.ParseStep();
 				if (percent != last)
@@ -742,7 +739,7 @@ namespace AsyncClient
 		}
 
 		/// <summary>Stops reading the file (stopParse) and/or saving (stopRecover); what waits of
-		/// that work is dropped, and the cancel finish comes next.</summary>
+		/// that work is dropped, and the cancel finish follows the requests asked before.</summary>
 		public void Cancel(bool stopParse, bool stopRecover)
 		{
 			Session s = m_session;
@@ -765,7 +762,7 @@ namespace AsyncClient
 					n = next;
 				}
 				CancelFinishDelegate ev = OnCancelFinish;
-				s.Queue.AddFirst(new Request(RequestKind.Query, () =>
+				s.Queue.AddLast(new Request(RequestKind.Query, () =>
 				{
 					if (ev != null)
 						Raise(() => ev(stopParse, stopRecover));
