@@ -385,7 +385,8 @@ namespace WELVATOR.SynoLin
         {
             e.DrawDefault = false;
 
-            if (!e.Item.Checked)
+            // Mono repaints the row on every Checked change, so there the toggle never ends
+            if (!e.Item.Checked && Type.GetType("Mono.Runtime") == null)
             {
                 e.Item.Checked = true;
                 e.Item.Checked = false;
@@ -484,6 +485,18 @@ namespace WELVATOR.SynoLin
                     res = true;
                 }
             }
+            if (!res && e.ColumnIndex == 0 && CheckBoxes && Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono draws no check box in an owner drawn row: draw it with the first column
+                bool sel = itm.Selected;
+                using (SolidBrush b = new SolidBrush(sel ? SystemColors.Highlight : BackColor))
+                    e.Graphics.FillRectangle(b, e.Bounds);
+                CheckBoxRenderer.DrawCheckBox(e.Graphics, new Point(e.Bounds.Left + 2, e.Bounds.Top + (e.Bounds.Height - 13) / 2),
+                    itm.Checked ? System.Windows.Forms.VisualStyles.CheckBoxState.CheckedNormal : System.Windows.Forms.VisualStyles.CheckBoxState.UncheckedNormal);
+                TextRenderer.DrawText(e.Graphics, e.SubItem.Text, Font, new Rectangle(e.Bounds.Left + 18, e.Bounds.Top, e.Bounds.Width - 18, e.Bounds.Height),
+                    sel ? SystemColors.HighlightText : ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+                res = true;
+            }
             if (!res)
             {
                 e.DrawDefault = true;
@@ -519,7 +532,9 @@ namespace WELVATOR.SynoLin
         {
             lock (NodesItems)
             {
-                Clear();
+                // a virtual list has no items of its own to clear (Mono throws here)
+                if (!VirtualMode)
+                    Clear();
                 BeginUpdate();
                 ListColumns.Clear();
                 VirtualListSize = 0;
@@ -1313,6 +1328,18 @@ namespace WELVATOR.SynoLin
             if (Control.ModifierKeys == Keys.Shift)
             {
                 e.NewValue = e.CurrentValue;
+            }
+            // Mono checks a row itself and raises no MouseClick for it: once the row has changed,
+            // tell the tree and list as OnMouseClick does
+            if (VirtualMode && Type.GetType("Mono.Runtime") != null && e.Index >= 0 && e.Index < _listItems.Count)
+            {
+                UGListItem item = _listItems[e.Index];
+                BeginInvoke((MethodInvoker)delegate
+                {
+                    if (UGItemChecked != null)
+                        UGItemChecked(this, new UGItemCheckedEventArgs(item));
+                    Invalidate(item.Bounds);
+                });
             }
         }
 

@@ -67,6 +67,19 @@ namespace WELVATOR.UserControls
 				case UGCommand.ClearCtrl:
 					del = delegate { m_corruption = null; m_indexed = null; ShowMessage(); };
 					break;
+				case UGCommand.ShowCtrl:
+				case UGCommand.HideCtrl:
+					// the search page's copy may have no window yet: show or hide it in place then
+					if (obj as string != mContainerName)
+						return;
+					del = delegate
+					{
+						if (command == UGCommand.ShowCtrl)
+							ShowAll();
+						else
+							HideAll();
+					};
+					break;
 				default:
 					base.Notification(command, obj);
 					return;

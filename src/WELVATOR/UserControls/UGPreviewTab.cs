@@ -552,13 +552,18 @@ namespace WELVATOR.UserControls
             return UGTabCtrl;
         }
 
+        private bool m_page_entering;
+
         private void page_Enter(object sender, EventArgs e)
         {
             var page = (TabPage) sender;
-            if (page.Controls.Count > 0)
+            // Mono raises the page's Enter again while its control takes the focus
+            if (page.Controls.Count > 0 && !m_page_entering)
             {
+                m_page_entering = true;
                 page.Controls[0].Select();
                 page.Controls[0].Focus();
+                m_page_entering = false;
             }
         }
 
