@@ -10,12 +10,9 @@ namespace WELVATOR.UserForms
 {
 	public class UGListOptionsForm : UGUserFormBase
 	{
-		private readonly ImageList m_images;
-
 		public UGListOptionsForm(UserForm form, Icon icon, string caption, ImageList images)
-			: base(form, icon, caption, null)
+			: base(form, icon, caption, null, images)
 		{
-			m_images = images;
 		}
 	}
 }

@@ -6,6 +6,7 @@
  * button that is not the default one.
  */
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using AsyncClient.DataTypes.Full;
@@ -21,14 +22,24 @@ namespace WELVATOR.UserForms
 		protected TableLayoutPanel m_body;
 		protected FlowLayoutPanel m_buttons;
 		protected PictureBox m_picture;
+		protected ImageList m_images;
 
 		public UGUserFormBase()
 		{
 		}
 
 		public UGUserFormBase(UserForm form, Icon icon, string caption, Icon body_icon)
+			: this(form, icon, caption, body_icon, null)
+		{
+		}
+
+		/// <summary>
+		/// images: the icons the rows of the form's tables may show.
+		/// </summary>
+		public UGUserFormBase(UserForm form, Icon icon, string caption, Icon body_icon, ImageList images)
 		{
 			m_form = form;
+			m_images = images;
 			Text = caption;
 			if (icon != null)
 				Icon = icon;
@@ -107,6 +118,11 @@ namespace WELVATOR.UserForms
 				}
 				return;
 			}
+			if (ctrl.Type == ControlType.Table && ctrl.Table != null)
+			{
+				AddTable(ctrl.Table);
+				return;
+			}
 			if (string.IsNullOrEmpty(ctrl.Text))
 				return;
 			Label l = new Label();
@@ -115,6 +131,45 @@ namespace WELVATOR.UserForms
 			l.Text = ctrl.Text;
 			l.Margin = new Padding(0, 0, 0, 6);
 			m_body.Controls.Add(l);
+		}
+
+		/// <summary>
+		/// A table of the form as a list to choose a row from; the chosen row goes back in
+		/// SelectedRow, and a double click presses the default button.
+		/// </summary>
+		protected void AddTable(TableEx table)
+		{
+			ListView lv = new ListView();
+			lv.View = View.Details;
+			lv.FullRowSelect = true;
+			lv.MultiSelect = false;
+			lv.HideSelection = false;
+			lv.Size = new Size(460, 160);
+			if (m_images != null && m_images.Images.Count > 0)
+				lv.SmallImageList = m_images;
+			foreach (string column in table.Columns)
+				lv.Columns.Add(column, 460 / Math.Max(1, table.Columns.Count));
+			foreach (List<string> row in table.Data)
+			{
+				ListViewItem lvi = new ListViewItem(row.Count > 0 ? row[0] : "");
+				for (int i = 1; i < row.Count; i++)
+					lvi.SubItems.Add(row[i]);
+				lv.Items.Add(lvi);
+			}
+			if (table.SelectedRow >= 0 && table.SelectedRow < lv.Items.Count)
+				lv.Items[table.SelectedRow].Selected = true;
+			lv.SelectedIndexChanged += delegate
+			{
+				if (lv.SelectedIndices.Count > 0)
+					table.SelectedRow = lv.SelectedIndices[0];
+			};
+			lv.DoubleClick += delegate
+			{
+				Button b = AcceptButton as Button;
+				if (b != null && lv.SelectedIndices.Count > 0)
+					b.PerformClick();
+			};
+			m_body.Controls.Add(lv);
 		}
 
 		protected virtual void Button_Click(object sender, EventArgs e)
