@@ -149,6 +149,17 @@ namespace WELVATOR.UserControls
 					Append(string.Format(UGStrings.RecoveringFileText, obj) + UGStrings.OutputPathTooLong + "<br>", false);
 					break;
 				case UGCommand.ShowMessage:
+					// a message without a form (e.g. a bad command line): this pane shows it
+					mPublisher.Notify(UGCommand.SetSplitterInfo, ConstructSplitterInfo(PageInfo.DEF_PAGE, 2, 1, false));
+					EmptyDel show = delegate
+					{
+						ShowAll();
+						BringToFront();
+					};
+					if (InvokeRequired)
+						BeginInvoke(show);
+					else
+						show();
 					Append(obj + "<br>", false);
 					break;
 				case UGCommand.ClearCtrl:
