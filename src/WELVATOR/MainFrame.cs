@@ -400,6 +400,9 @@ namespace WELVATOR
                                          {
                                              if (splitter_info.page == PageId.ugPageBrowse && splitter_info.splitter_num == 2)
                                              {
+                                                 // one panel stays open, as .NET keeps it (Mono lets both close)
+                                                 if (splitter_info.state)
+                                                     GetSecondSplitter().Panel1Collapsed = GetSecondSplitter().Panel2Collapsed = false;
                                                  if (splitter_info.panel_num == 1)
                                                      GetSecondSplitter().Panel1Collapsed = splitter_info.state;
                                                  if (splitter_info.panel_num == 2)
