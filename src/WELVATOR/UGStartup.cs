@@ -83,9 +83,10 @@ namespace WELVATOR
 		/// Arguments: one or more files, or one folder (optionally ending with a file mask such as
 		/// "C:\dumps\*.sql"), followed by the target folder.
 		/// </summary>
-		private static ConsoleResult CheckArguments(string[] args)
+		internal static ConsoleResult CheckArguments(string[] args)
 		{
 			_FilePaths.Clear();
+			_FileRoot = "";
 			if (args == null || args.Length == 0)
 				return ConsoleResult.NOARGUMENTS;
 			if (args.Length < 2)
