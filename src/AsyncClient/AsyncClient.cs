@@ -564,7 +564,9 @@ namespace AsyncClient
 		public void GetItemsLastPage(ObjId obj) { GetItemsPage(obj, p => int.MaxValue); }
 
 		/// <summary>One page of a node's items: the items, then the page (its number from 1, whether
-		/// pages come before and after it), then items-read.</summary>
+		/// pages come before and after it), then items-read. The last page holds the node's last
+		/// PageSize items, so every page is full (the list shows a page when its cache of PageSize
+		/// items fills).</summary>
 		private void GetItemsPage(ObjId obj, Func<int, int> move)
 		{
 			Post(RequestKind.Query, s =>
@@ -578,12 +580,13 @@ namespace AsyncClient
 				s.Doc.Pages.TryGetValue(obj.Id, out page);
 				page = Math.Max(0, Math.Min(pages - 1, move(page)));
 				s.Doc.Pages[obj.Id] = page;
-				SendItems(s, records, page * Document.PageSize, Document.PageSize);
+				int first = Math.Max(0, Math.Min(page * Document.PageSize, records.Count - Document.PageSize));
+				SendItems(s, records, first, Document.PageSize);
 				ItemPage ip = new ItemPage
 				{
 					Node = obj,
 					PageNum = (uint)page + 1,
-					ItemsQnt = Math.Max(0, Math.Min(Document.PageSize, records.Count - page * Document.PageSize)),
+					ItemsQnt = Math.Min(Document.PageSize, records.Count - first),
 					HavePrev = page > 0,
 					HaveNext = page < pages - 1
 				};
