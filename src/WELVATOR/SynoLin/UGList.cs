@@ -1231,7 +1231,8 @@ namespace WELVATOR.SynoLin
                         is_sorting = true;
 
                         SortListItems(Sorting);
-
+                        // the rows are drawn again (the style change of Sorting does that on Windows, not under Mono)
+                        Invalidate();
 
 
                         UpdateListview();
