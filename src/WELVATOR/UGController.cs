@@ -520,6 +520,9 @@ namespace WELVATOR
 
 		public QueryState OnEndedSearch()
 		{
+			// the search pane finishes here when no result page was made (nothing found)
+			if (!m_stop_actions)
+				Notify(UGCommand.SearchFinished, null);
 			return QueryState.QR_QYERY_DONE;
 		}
 
