@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using AsyncClient.DataTypes.Enums;
 using AsyncClient.DataTypes.Full;
 using WELVATOR;
@@ -109,6 +110,57 @@ namespace belrara.Tests
                 Assert.True(((UGTreeNode)node.Nodes[0]).m_is_fake_elem);
                 tree.DeleteProcessingNode();
                 Assert.False(tree.ContainElement(tree.CreateObjId(tree.PROCESS)));
+            }
+        }
+
+        [Fact]
+        public void AFolderOfMoreThanAPageIsListedInFullPages()
+        {
+            // the list shows a page when its cache of UGList.ListCacheSize items fills
+            string file = Path.Combine(m_dir, "big.txt");
+            using (StreamWriter w = new StreamWriter(file))
+            {
+                w.WriteLine("[Big]");
+                for (int i = 0; i < 250; i++)
+                    w.WriteLine("Subject: Message " + i + "\n");
+            }
+            AutoResetEvent done = new AutoResetEvent(false);
+            NodeInfo big = null;
+            ItemPage page = null;
+            List<string> items = new List<string>();
+            AsyncClient.AsyncClient client = new AsyncClient.AsyncClient(Path.Combine(RecoveryTests.InstallFolder, "myrdemo.dll"));
+            client.OnGetTreeRoot += (root, fname) => { client.GetRootLayer(); return QueryState.Stop; };
+            client.OnGetNode += node => { big = node; return QueryState.Continue; };
+            client.OnNotify += n => { if (n.Code == NotifyCode.ActivateSearch) done.Set(); return QueryState.Continue; };
+            client.OnGetItem += item => { items.Add(((SimpleField)item.Data[1]).Text); return QueryState.Continue; };
+            client.OnItemsPageReaded += p => { page = p; return QueryState.Continue; };
+            client.OnItemsReaded += obj => { done.Set(); return QueryState.Continue; };
+            try
+            {
+                Assert.True(client.Connect());
+                client.GetTreeRoot(file);
+                client.Init(new Init { Fname = file });
+                Assert.True(done.WaitOne(10000));
+                Assert.Equal(ListMode.CompleteList, big.ListMode);
+
+                Action<Action<ObjId>, uint, string, bool, bool> step = (go, num, first, prev, next) =>
+                {
+                    items.Clear();
+                    go(big.Description);
+                    Assert.True(done.WaitOne(5000));
+                    Assert.Equal(UGList.ListCacheSize, items.Count);
+                    Assert.Equal(UGList.ListCacheSize, page.ItemsQnt);
+                    Assert.Equal(first, items[0]);
+                    Assert.Equal(new[] { num, prev ? 1u : 0u, next ? 1u : 0u }, new[] { page.PageNum, page.HavePrev ? 1u : 0u, page.HaveNext ? 1u : 0u });
+                };
+                step(client.GetItemsFirstPage, 1, "Message 0", false, true);
+                step(client.GetItemsNextPage, 2, "Message 100", true, true);
+                step(client.GetItemsLastPage, 3, "Message 150", true, false);
+                step(client.GetItemsPrevPage, 2, "Message 100", true, true);
+            }
+            finally
+            {
+                client.Close();
             }
         }
 
