@@ -101,6 +101,46 @@ namespace belrara.Tests
         }
 
         [Fact]
+        public void AFormatIsChosenInTheRecoverToBoxAndTheRecoveryRunsWithIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "wiz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "a.frm");
+            File.WriteAllText(file, "INSERT INTO a VALUES (1)\n");
+
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                Click(form, "pFooter_bNext");
+                typeof(Panels).GetMethod("StartAddFilesToListThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panels, new object[] { new[] { file } });
+                DataGridView grid = (DataGridView)form.Controls.Find("pFiles_dgvFiles", true).Single();
+                WaitFor(() => grid.Rows.Count == 1 && form.Controls.Find("pFiles_bAddFiles", true).Single().Enabled, "file added");
+
+                // the box is opened and drawn before a value stands in it, then a format is picked
+                grid.CurrentCell = grid.Rows[0].Cells["OutputFormat"];
+                grid.BeginEdit(false);
+                ComboBox box = (ComboBox)grid.EditingControl;
+                box.SelectedIndex = -1;
+                box.DroppedDown = true;
+                box.Refresh();
+                Application.DoEvents();
+                box.SelectedIndex = 0;
+                box.DroppedDown = false;
+                Assert.True(grid.EndEdit());
+                ORExtension chosen = (ORExtension)grid.Rows[0].Cells["OutputFormat"].Value;
+
+                while (wizard.currentpage.controls.Name != "pSave")
+                    Click(form, "pFooter_bNext");
+                form.Controls.Find("pSave_rOutFolder", true).Single().Text = dir;
+                Click(form, "pFooter_bNext");
+                WaitFor(() => wizard.currentpage.controls.Name == "pReport" && wizard.status != Wizard.Status.Executing, "recovery ended");
+                Assert.Equal(chosen.Extension, ((FileToRecover)grid.Rows[0].Tag).OutputFormat);
+                Assert.Single(Directory.GetDirectories(dir, "Recovered a.frm*"));
+            }
+        }
+
+        [Fact]
         public void AboutOpensFromTheHelpMenuAndOkClosesIt()
         {
             Wizard wizard;

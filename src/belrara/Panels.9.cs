@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Net.Sockets;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.API;
 namespace belrara
 {
@@ -458,6 +459,11 @@ namespace belrara
                         if (!ftr.IsAssociated)
                         {
                             DataGridViewComboBoxCell cellExtension = (DataGridViewComboBoxCell)pFiles_dgvFiles.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                            if (cellExtension.Value is string) // Mono's grid commits the shown text: the item it names is set (and handled) instead
+                            {
+                                cellExtension.Value = cellExtension.Items.Cast<ORExtension>().First(x => x.Description == (string)cellExtension.Value);
+                                return;
+                            }
                             ORExtension valueOR = (ORExtension)pFiles_dgvFiles.Rows[e.RowIndex].Cells[(e.ColumnIndex)].Value;
                             if (valueOR != null)
                             {
@@ -596,7 +602,7 @@ namespace belrara
         private void GridComboBox_DrawItemExtension(object sender, DrawItemEventArgs e)
         {
             var cb = (ComboBox)sender;
-            var s = cb.GetItemText(cb.Items[e.Index]);
+            var s = e.Index < 0 ? cb.Text : cb.GetItemText(cb.Items[e.Index]);
 
             e.DrawBackground();
             using (SolidBrush br = new SolidBrush(e.ForeColor))
