@@ -1,11 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using AsyncClient.DataTypes.Enums;
 using AsyncClient.DataTypes.Full;
 using WELVATOR;
 using WELVATOR.SynoLin;
+using WELVATOR.UserControls;
 using Xunit;
 
 namespace belrara.Tests
@@ -161,6 +164,31 @@ namespace belrara.Tests
             finally
             {
                 client.Close();
+            }
+        }
+
+        [Fact]
+        public void PreviewPagesAreClearedWhileAnyTabIsShown()
+        {
+            using (Form form = new Form())
+            {
+                UGPreviewTab preview = new UGPreviewTab { Dock = DockStyle.Fill };
+                form.Controls.Add(preview);
+                form.Show();
+                TabControl tabs = (TabControl)typeof(UGPreviewTab).GetField("UGTabCtrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(preview);
+                tabs.Visible = true;
+                tabs.TabPages.Add("Text");
+                tabs.TabPages.Add("Fields");
+                tabs.TabPages.Add("Hex");
+                tabs.SelectedIndex = 2;
+                // the shown page's view has the focus, as page_Enter puts it there
+                TextBox view = new TextBox();
+                tabs.TabPages[2].Controls.Add(view);
+                view.Focus();
+                Application.DoEvents();
+
+                preview.Notification(UGCommand.ClearCtrl, null);
+                Assert.Empty(tabs.TabPages);
             }
         }
 

@@ -154,7 +154,7 @@ namespace WELVATOR.UserControls
           
         }
 
-        mPublisher.SetStatus(StatusMessagePriority.MP_GETITEMS, UGStrings.StGetItemsText,-1, -4);
+        mPublisher.SetStatus(StatusMessagePriority.MP_GETITEMS, UGStrings.StGetItemsText,-1, -1);
       };
       this.Invoke(d);
 
@@ -422,7 +422,7 @@ namespace WELVATOR.UserControls
       //
       this.tPageNum.AutoSize = false;
       this.tPageNum.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-      this.tPageNum.ForeColor = System.Drawing.SystemColors.Control;
+      this.tPageNum.ForeColor = System.Drawing.SystemColors.ControlText;
       this.tPageNum.Name = "tPageNum";
       this.tPageNum.ReadOnly = true;
       this.tPageNum.Size = new System.Drawing.Size(35, 23);

@@ -771,6 +771,7 @@ namespace WELVATOR.UserControls
                             m_viewed_obj = null;
                             m_cur_obj = null;
                             PreviewLabel.Visible = false;
+                            UGTabCtrl.SelectedIndex = -1; // Mono keeps the selected index through Clear, and the focus leaving a cleared page reads it
                             UGTabCtrl.TabPages.Clear();
                             ClearAndHideControls();
                         };
@@ -875,6 +876,7 @@ namespace WELVATOR.UserControls
                 if (m_views.Count > index)
                     m_prev_mode = m_views[index];
             }
+            UGTabCtrl.SelectedIndex = -1;
             UGTabCtrl.TabPages.Clear();
             UGTabCtrl.Visible = false;
             CorrectPreviewLabelPos();
