@@ -193,6 +193,7 @@ public class ImportStandInTests
             ChooseSqlAnywhere(tool, Path.Combine(StandIns, "sqlanywhere"));
             tool.Next("pLogin");
 
+            Assert.True(tool.Control("pLogin_tServer").Visible, "the server box is shown under its label");
             tool.Control("pLogin_tServer").Text = "demo";
             tool.Control("pLogin_tDatabase").Text = "utility_db";
             ((RadioButton)tool.Control("pLogin_rSecureAuth")).Checked = true;

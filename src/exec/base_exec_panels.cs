@@ -528,6 +528,7 @@ namespace belrara
 			this.pInstallationPath_tInstPath.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.pInstallationPath_tInstPath.Location = new System.Drawing.Point(16, 34);
 			this.pInstallationPath_tInstPath.Name = "pInstallationPath_tInstPath";
+			this.pInstallationPath_tInstPath.ReadOnly = true;
 			this.pInstallationPath_tInstPath.Size = new System.Drawing.Size(400, 20);
 			this.pInstallationPath_tInstPath.TabIndex = 0;
 			this.pInstallationPath_bBrowse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
@@ -568,7 +569,6 @@ namespace belrara
 			this.pLogin_tServer.Name = "pLogin_tServer";
 			this.pLogin_tServer.Size = new System.Drawing.Size(481, 20);
 			this.pLogin_tServer.TabIndex = 2;
-			this.pLogin_tServer.Visible = false;
 			this.pLogin_lAuth.AutoSize = true;
 			this.pLogin_lAuth.Location = new System.Drawing.Point(13, 70);
 			this.pLogin_lAuth.Name = "pLogin_lAuth";
