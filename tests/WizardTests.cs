@@ -165,5 +165,55 @@ namespace belrara.Tests
                 Assert.True(shown.IsDisposed);
             }
         }
+
+        private static T Find<T>(Control parent, Func<T, bool> which) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c as T, Find(c, which) }).FirstOrDefault(c => c != null && which(c));
+        }
+
+        [Fact]
+        public void DiagnosticsFromAboutWritesTheChosenArchive()
+        {
+            string archive = Path.Combine(Path.GetTempPath(), "diag-" + Guid.NewGuid().ToString("N") + ".zip");
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                // as a user answers: Diagnostics..., Yes, the file name, Save, then OK
+                int step = 0;
+                Timer timer = new Timer { Interval = 200 };
+                timer.Tick += delegate
+                {
+                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault();
+                    Button yes = Find<Button>(top, b => b.Text == "Yes");
+                    ComboBox name = Find<ComboBox>(top, c => c.Text == "ordiag.zip");
+                    if (step == 0 && top is About)
+                    {
+                        step = 1;
+                        top.BeginInvoke((MethodInvoker)(() => Click(top, "pAbout_bDiagnostics")));
+                    }
+                    else if (step == 1 && yes != null)
+                    {
+                        step = 2;
+                        yes.PerformClick();
+                    }
+                    else if (step == 2 && name != null)
+                    {
+                        step = 3;
+                        name.Text = archive;
+                        Find<Button>(top, b => b.Text == "Save").PerformClick();
+                    }
+                    else if (step == 3 && top is About)
+                    {
+                        timer.Stop();
+                        Click(top, "pAbout_bOk");
+                    }
+                };
+                timer.Start();
+                typeof(ui).GetMethod("mHelpAbout_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            using (System.IO.Compression.ZipArchive zip = System.IO.Compression.ZipFile.OpenRead(archive))
+                Assert.Contains("Product: 256", new StreamReader(zip.Entries.Single().Open()).ReadToEnd());
+        }
     }
 }
