@@ -20,7 +20,7 @@ int Initialize(int product)
 
 int ORdiag(const char *file, int needzip, const char *prname, const char *gui, int build)
 {
-	static char report[2048];
+	char report[2048];
 	struct utsname un;
 	time_t now = time(NULL);
 	char when[64];
