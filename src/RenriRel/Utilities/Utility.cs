@@ -24,7 +24,14 @@ namespace RenriRel.Utilities
             int numBytes = Marshal.SizeOf(typeof(T));
             // We create a new byte array, and read these bytes from the stream
             byte[] baStructure = new byte[numBytes];
-            inputStream.Read(baStructure, 0, numBytes);
+            int totalRead = 0;
+            while (totalRead < numBytes)
+            {
+                int bytesRead = inputStream.Read(baStructure, totalRead, numBytes - totalRead);
+                if (bytesRead == 0)
+                    throw new EndOfStreamException();
+                totalRead += bytesRead;
+            }
             // Copy the bytes to unmanaged memory so that
             // Marshal.PtrToStructure can read them
             IntPtr Buffer = Marshal.AllocHGlobal(numBytes);
@@ -49,7 +56,7 @@ namespace RenriRel.Utilities
             int numBytes = Marshal.SizeOf(typeof(T));
             byte[] structureBytes = new byte[numBytes];
             IntPtr Buffer = Marshal.AllocHGlobal(numBytes);
-            Marshal.StructureToPtr(structure, Buffer, true);
+            Marshal.StructureToPtr(structure, Buffer, false);
             Marshal.Copy(Buffer, structureBytes, 0, numBytes);
             Marshal.FreeHGlobal(Buffer);
             // Bytes go to the stream's current position, so consecutive calls lay records back to
