@@ -203,7 +203,7 @@ namespace WELVATOR.SynoLin
             {
                 LockWindowUpdate(this.Handle);
 
-                SetScrollPos(this.Handle, SBS_HORZ, horzScrollPos, true);
+                SendMessage(this.Handle, LVM_SCROLL, (IntPtr)(horzScrollPos - GetScrollPos(this.Handle, SBS_HORZ)), IntPtr.Zero);
                 LockWindowUpdate(IntPtr.Zero);
             }
         }
@@ -589,6 +589,8 @@ namespace WELVATOR.SynoLin
             MethodInvoker modifiedMethodInvoker = delegate
                 {
                     Graphics g = CreateGraphics();
+                    try
+                    {
                     if (item == null)
                     {
                         foreach (ColumnHeader ch in Columns)
@@ -624,7 +626,11 @@ namespace WELVATOR.SynoLin
                         }
                     }
 
-                    g.Dispose();
+                    }
+                    finally
+                    {
+                        g.Dispose();
+                    }
                 };
 
             if (this.InvokeRequired)
@@ -742,7 +748,7 @@ namespace WELVATOR.SynoLin
                                 if (checkedItems != null)
                                 {
                                     for (int i = 0; i < checkedItems.Count; i++)
-                                        if (checkedItems[i].Id == inf.Description.obj_id.Id)
+                                        if (checkedItems[i].Id == inf.Description.obj_id.Id && checkedItems[i].SubId == inf.Description.obj_id.SubId)
                                         {
                                             li.Checked = true;
                                             break;
@@ -805,14 +811,14 @@ namespace WELVATOR.SynoLin
 
         private string GetItemKey(ItemInfo info)
         {
-            string itemKey = info.Description.obj_id.Id.ToString("X") + info.Description.obj_id.SubId.ToString("X");
+            string itemKey = info.Description.obj_id.Id.ToString("X") + ":" + info.Description.obj_id.SubId.ToString("X");
 
             return itemKey;
         }
 
         private string GetItemKey(ObjId objId)
         {
-            string itemKey = objId.Id.ToString("X") + objId.SubId.ToString("X");
+            string itemKey = objId.Id.ToString("X") + ":" + objId.SubId.ToString("X");
 
             return itemKey;
         }
@@ -820,9 +826,9 @@ namespace WELVATOR.SynoLin
         //отображение отсортированного добавленного в очередь списка элементов
         private void FlushItemCache()
         {
-            VirtualListSize = _listItemsHashTable.Count;
             _listItems.AddRange(_listItemsCache);
             _listItemsCache.Clear();
+            VirtualListSize = _listItems.Count;
         }
 
         bool HandleRecreated = false;
@@ -892,6 +898,7 @@ namespace WELVATOR.SynoLin
                 foreach (var pair in listItems)
                 {
                     UGListItem item = pair.Value;
+                    _listItemsHashTable[pair.Key] = item;
 
                     //если таблица еще не формировалась
                     if (ListColumns.Count != item.item_info.Data.Count)
