@@ -56,7 +56,7 @@ namespace WELVATOR.SynoLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode() ^ m_info.GetHashCode();
+            return m_info.GetHashCode();
         }
         public string FullPath
         {
