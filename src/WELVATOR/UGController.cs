@@ -98,6 +98,7 @@ namespace WELVATOR
 		private UGFormManager			m_user_form_manager;
 		private Form							m_main_form;
 		private List<Control>			m_controls;
+		private readonly object			m_controls_lock = new object();
 		private Thread							m_control_filler;
 		private State							m_cur_state;
 		private Init							m_init;
@@ -195,9 +196,10 @@ namespace WELVATOR
 					else if (!internal_call)
 						m_client.SendFormCommand(cmp_val.Cmd, form);
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
-					
+					Inst.Log(Installation.LogType.warning, "[UGController]Form command failed: " + ex.Message);
+					return val;
 				}
 				ExecuteGUICommand(cmp_val, form);
 				return val;
@@ -942,10 +944,13 @@ namespace WELVATOR
 				Thread.Sleep(50);
 				Application.DoEvents();
 			}
-			m_controls = new List<Control>();
-			m_controls.Add(m_main_form);
-			AddControl(m_main_form);
-			m_controls.Add(m_user_form_manager);
+			lock (m_controls_lock)
+			{
+				m_controls = new List<Control>();
+				m_controls.Add(m_main_form);
+				AddControl(m_main_form);
+				m_controls.Add(m_user_form_manager);
+			}
 			Notify(UGCommand.SetPublisher, this);
 			GetIconList();
 			CheckSilentStatus();			
@@ -954,7 +959,8 @@ namespace WELVATOR
 
 		public void AddOneControl(Control ctrl)
 		{
-			m_controls.Add(ctrl);
+			lock (m_controls_lock)
+				m_controls.Add(ctrl);
 		}
 
 		private void AddControl(Control ctrl)
@@ -974,7 +980,10 @@ namespace WELVATOR
 
 		public void Notify(UGCommand command, object obj)
 		{
-			foreach (Control ctrl in m_controls)
+			Control[] ctrls;
+			lock (m_controls_lock)
+				ctrls = m_controls.ToArray();
+			foreach (Control ctrl in ctrls)
 				if (ctrl is IContainer)
 					((IContainer)ctrl).Notification(command, obj);
 		}
