@@ -83,7 +83,10 @@ namespace RenriRel.IconPack
 					for (int i = 0; i < 4; i++)
 						g.DrawLine(Pens.SteelBlue, 5 * u, (4 + 3 * i) * u, 11 * u, (4 + 3 * i) * u);
 				}
-				return Icon.FromHandle(bmp.GetHicon());
+				IntPtr hIcon = bmp.GetHicon();
+				Icon icon = (Icon)Icon.FromHandle(hIcon).Clone();
+				DestroyIcon(hIcon);
+				return icon;
 			}
 		}
 	}

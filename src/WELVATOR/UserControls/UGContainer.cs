@@ -13,6 +13,7 @@ using System.Windows.Forms;
 
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Runtime.InteropServices;
 
 
 
@@ -272,11 +273,20 @@ namespace WELVATOR.UserControls
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillRectangle(Brushes.Transparent, new Rectangle(0, 0, memoryImage.Width, memoryImage.Height));
-            Icon icon = Icon.FromHandle(memoryImage.GetHicon());
+            System.IntPtr hIcon = memoryImage.GetHicon();
+            Icon icon;
+            using (Icon tmp = Icon.FromHandle(hIcon))
+            {
+                icon = (Icon)tmp.Clone();
+            }
+            DestroyIcon(hIcon);
             g.Dispose();
             memoryImage.Dispose();
             return icon;
         }
+
+        [DllImport("user32.dll", SetLastError = true)]
+        private static extern bool DestroyIcon(System.IntPtr hIcon);
 
         #endregion
 
