@@ -35,7 +35,11 @@ namespace WELVATOR.UserControls {
         /// With three pages the items read '1/3', '2/3' and '3/3'.
         /// </summary>
         void FillPageCounter() {
+            Image oldImage = PreviewImage;
             PreviewImage = Image.FromFile(FilePath);
+            if (oldImage != null) {
+                oldImage.Dispose();
+            }
             int pageCOunt = 1;
             try {
                 pageCOunt = PreviewImage.GetFrameCount(FrameDimension.Page);
@@ -84,6 +88,7 @@ namespace WELVATOR.UserControls {
         void RefreshImage() {
             if (AnimatedImage != null) {
                 ImageAnimator.StopAnimate(AnimatedImage, OnFrameChanged);
+                AnimatedImage.Dispose();
                 AnimatedImage = null;
             }
             if (PreviewImage != null) {
@@ -97,18 +102,26 @@ namespace WELVATOR.UserControls {
                 } else {
                     pbPreview.SizeMode = PictureBoxSizeMode.Zoom;
                 }
-                pbPreview.Image = bmp;
+                SetPreview(bmp);
                 // For a GIF, the copy of the selected page is replaced by a fresh Bitmap read from
                 // the file. That Bitmap is kept in AnimatedImage for the frame-change handler and
                 // is stopped at the start of the next redraw.
                 if (PreviewImage.RawFormat.Equals(ImageFormat.Gif)) {
                     AnimatedImage = new Bitmap(FilePath);
-                    pbPreview.Image = new Bitmap(AnimatedImage);
+                    SetPreview(new Bitmap(AnimatedImage));
+                    ImageAnimator.Animate(AnimatedImage, OnFrameChanged);
                 }
             }
         }
+        private void SetPreview(Image image) {
+            Image old = pbPreview.Image;
+            pbPreview.Image = image;
+            if (old != null && old != image) {
+                old.Dispose();
+            }
+        }
         void ShowNavigating(bool show) {
-            if (show && !cbPageSelect.Visible) {
+            if (show) {
                 // With the designer layout the drop-down row ends at 5 + 21, so the box starts at
                 // 27 and, in a 292-high control, is 265 high.
                 int navTop = cbPageSelect.Top + cbPageSelect.Height + 1;
@@ -124,7 +137,12 @@ namespace WELVATOR.UserControls {
         }
         void OnFrameChanged(object o, EventArgs e) {
             try {
-                pbPreview.Image = new Bitmap(AnimatedImage);
+                if (InvokeRequired) {
+                    BeginInvoke(new EventHandler(OnFrameChanged), o, e);
+                    return;
+                }
+                ImageAnimator.UpdateFrames(AnimatedImage);
+                SetPreview(new Bitmap(AnimatedImage));
                 pbPreview.Invalidate();
             } catch (Exception) {
             }
@@ -133,7 +151,14 @@ namespace WELVATOR.UserControls {
             InitializeComponent();
         }
         public void Clear() {
+            if (AnimatedImage != null) {
+                ImageAnimator.StopAnimate(AnimatedImage, OnFrameChanged);
+                AnimatedImage.Dispose();
+            }
             AnimatedImage = null;
+            if (PreviewImage != null) {
+                PreviewImage.Dispose();
+            }
             PreviewImage = null;
             Hide();
             pbPreview.Hide();
@@ -207,6 +232,17 @@ namespace WELVATOR.UserControls {
         protected override void Dispose(bool disposing) {
             if (disposing && components != null) {
                 components.Dispose();
+            }
+            if (disposing) {
+                if (AnimatedImage != null) {
+                    ImageAnimator.StopAnimate(AnimatedImage, OnFrameChanged);
+                    AnimatedImage.Dispose();
+                    AnimatedImage = null;
+                }
+                if (PreviewImage != null) {
+                    PreviewImage.Dispose();
+                    PreviewImage = null;
+                }
             }
             base.Dispose(disposing);
         }
