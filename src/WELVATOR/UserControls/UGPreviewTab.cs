@@ -231,9 +231,16 @@ namespace WELVATOR.UserControls
                         {
                             foreach (string file in m_attach_files)
                             {
-                                if (System.IO.File.Exists(file))
+                                try
                                 {
-                                    System.IO.File.Delete(file);
+                                    if (System.IO.File.Exists(file))
+                                    {
+                                        System.IO.File.Delete(file);
+                                    }
+                                }
+                                catch (IOException)
+                                {
+                                    // file is still in use by its viewer
                                 }
                             }
                             m_attach_files.Clear();
@@ -381,7 +388,7 @@ namespace WELVATOR.UserControls
 
                 if (viewData.Type == ViewMode.ViewRtfUnicode && !rtfwCreated)
                 {
-                    m_rtfw.Text = viewData.StringValue;
+                    m_rtfw.Rtf = viewData.StringValue;
                     UpdateControlPosition(m_rtfw);
                     m_rtfw.Visible = true;
                     page.Controls.Add(m_rtfw);
@@ -673,8 +680,10 @@ namespace WELVATOR.UserControls
         private void m_web_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
             if (e.Url.Scheme == "about") return;
-            Process.Start(e.Url.OriginalString);
             e.Cancel = true;
+            if ((e.Url.Scheme == Uri.UriSchemeHttp || e.Url.Scheme == Uri.UriSchemeHttps || e.Url.Scheme == Uri.UriSchemeMailto) &&
+                MessageBox.Show("Open link " + e.Url.AbsoluteUri + "?", "Open link", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                Process.Start(e.Url.AbsoluteUri);
         }
 
         private void m_text_LinkClicked(object sender, LinkClickedEventArgs e)
