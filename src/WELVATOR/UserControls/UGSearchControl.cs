@@ -291,17 +291,18 @@ namespace WELVATOR.UserControls
 
         private void ThreadProcSearch(object searchQuery)
         {
+            Searcher searcher = _searcher;
             _totalFound = 0;
 
             FindQuery findQuery = (FindQuery)searchQuery;
-            _searcher.DoSearch(findQuery);
+            searcher.DoSearch(findQuery);
 
             ObjectInfo objInfo = null;
             int range = 0;
 
-            while(_searcher.GetNextSearchValue(ref objInfo))
+            while(searcher.GetNextSearchValue(ref objInfo))
             {
-                if (_stopSearchFlag)
+                if (_stopSearchFlag || SearchThread != Thread.CurrentThread)
                 {
                     continue;
                 }
@@ -316,7 +317,10 @@ namespace WELVATOR.UserControls
 
             }
 
-            mPublisher.EndSearch();
+            if (SearchThread == Thread.CurrentThread)
+            {
+                mPublisher.EndSearch();
+            }
         }
 
         private AsfResult AddSearchField(ref List<FindField> fieldList, SearchField field)
