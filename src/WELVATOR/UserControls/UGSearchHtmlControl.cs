@@ -90,7 +90,7 @@ namespace WELVATOR.UserControls
 
         public int PageCount
         {
-            get { return (int)Math.Round(RealItemCount / (double)ITEMS_ON_PAGE, MidpointRounding.AwayFromZero) + 1; }
+            get { return (RealItemCount - 1) / ITEMS_ON_PAGE + 1; }
         }
 
         int NavigatingPage;
@@ -486,7 +486,7 @@ namespace WELVATOR.UserControls
                         {
                             str = "<!--Feet-->  ";
                             position = fs.Position;
-                            position -= str.Trim().Length;
+                            position -= "</body></html>".Length;
 
 
                             break;
@@ -1235,7 +1235,7 @@ namespace WELVATOR.UserControls
                     {
                         for (int j = 0; j < Items.Count; j++)
                         {
-                            if (Items[j].ItemInfo.Description.Id == node.Items[i].Description.Id)
+                            if (Items[j].ItemInfo.Description.Id == node.Items[i].Description.Id && Items[j].ItemInfo.Description.SubId == node.Items[i].Description.SubId)
                             {
                                 node.Items[i].Checked = Items[j].Checked;
                                 SyncCount++;
@@ -1245,12 +1245,9 @@ namespace WELVATOR.UserControls
                     }
 
                 }
-                foreach(UGTreeNode child in hItem.Nodes)
+                if(hItem.FirstNode != null)
                 {
-                    if(SynchronizeNode(child))
-                    {
-                        break;
-                    }
+                    SynchronizeNode((UGTreeNode)hItem.FirstNode);
                 }
                 hItem = (UGTreeNode)hItem.NextNode;
             }while(hItem != null);
