@@ -164,12 +164,15 @@ namespace WELVATOR.UserControls
         #endregion
         public void ClearStatusStack()
         {
+            lock (m_statuses)
+            {
             m_statuses.Clear();
             m_statuses.Add(ConstructEmptyStackEntry(StatusMessagePriority.MP_NORMAL));
             m_statuses.Add(ConstructEmptyStackEntry(StatusMessagePriority.MP_PARSE));
             m_statuses.Add(ConstructEmptyStackEntry(StatusMessagePriority.MP_RECOVER));
             m_statuses.Add(ConstructEmptyStackEntry(StatusMessagePriority.MP_GETITEMS));
             m_statuses.Add(ConstructEmptyStackEntry(StatusMessagePriority.MP_TOPLEVEL));
+            }
         }
         private UGStatusInfo ConstructEmptyStackEntry(StatusMessagePriority priority)
         {
@@ -213,6 +216,8 @@ namespace WELVATOR.UserControls
         }
         private void AddStackMessage(UGStatusInfo info)
         {
+            lock (m_statuses)
+            {
             UGStatusInfo tmpinfo = GetStatusInfoByPriority(info.priority);
 
             int tmpprogressrange = tmpinfo.progress_range;
@@ -223,7 +228,7 @@ namespace WELVATOR.UserControls
                 tmpinfo.progress_range = tmpprogressrange;
             }
             SetStatusInfoByPriority(info.priority, tmpinfo);
-
+            }
         }
         private void StepPriorityMessage(StatusMessagePriority priority)
         {
@@ -254,6 +259,8 @@ namespace WELVATOR.UserControls
             }
 
             UGStatusInfo si = null;
+            lock (m_statuses)
+            {
             for (int i = m_statuses.Count - 1; i >= 0; --i)
             {
                 if (m_statuses[i].progress_value != -1 && m_statuses[i].text.Length > 0)
@@ -261,6 +268,7 @@ namespace WELVATOR.UserControls
                     si = m_statuses[i];
                     break;
                 }
+            }
             }
             if (si == null)
             {
@@ -416,6 +424,7 @@ namespace WELVATOR.UserControls
                                         if (this.InvokeRequired) { this.Invoke(mi); }
                                         else mi();
 
+                                        m_timer_thread_started = true;
                                         Thread timeThread_th = new Thread(TimeThread);
                                         timeThread_th.Name = "TimeThread";
                                         timeThread_th.Start();
