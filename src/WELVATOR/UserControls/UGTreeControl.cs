@@ -182,6 +182,9 @@ namespace WELVATOR.UserControls {
                     EmptyDel EmptyDelSilent = null;
                     if (EmptyDelSilent == null) {
                         EmptyDelSilent = new EmptyDel(() => {
+                            if (m_cur_silent_file_index < 0) {
+                                m_cur_silent_file_index = 0;
+                            }
                             while (m_cur_silent_file_index < NodeTree.Nodes.Count) {
                                 UGTreeNode node = NodeTree.Nodes[m_cur_silent_file_index++] as UGTreeNode;
                                 node.ImageIndex = NodeTree.ImageList.Images.Count;
@@ -751,9 +754,9 @@ namespace WELVATOR.UserControls {
             AcceptNotify = false; // Block Dspch's notifications
             DialogResult result = dlg.ShowDialog();
 
-            SelectedNodes.Clear();
-            GetSelectedNodes(GetRootItem(), ref SelectedNodes);
             if (result == DialogResult.OK) {
+                SelectedNodes.Clear();
+                GetSelectedNodes(GetRootItem(), ref SelectedNodes);
                 SelectedString = "";
                 SelectedString = CollectNames();
                 mPublisher.GetMainForm().GetSearchControl().SetSearchInText(SelectedString);
@@ -761,6 +764,7 @@ namespace WELVATOR.UserControls {
             }
             AcceptNotify = true; // Allow Dspch's notifications
             mPublisher.GetMainForm().GetTabPage(0).Controls.Add(this);
+            dlg.Dispose();
 
             NodeTree.RememberChecks = true;
             ResetNodesCheckState(GetRootItem());
