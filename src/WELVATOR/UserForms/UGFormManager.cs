@@ -49,6 +49,7 @@ namespace WELVATOR.UserForms
             {
                 UGHyperLinkForm high = new UGHyperLinkForm(form, icon, caption);
                 high.ShowDialog(parent);
+                high.Dispose();
                 res = 0;
             }
             // Ids 0, 1, 3 and 4 share the yes/no form, and 3 and 4 only add text to the caption;
@@ -60,6 +61,7 @@ namespace WELVATOR.UserForms
                 UGYesNoForm yesno = new UGYesNoForm(form, icon, caption, body_icon);
                 yesno.ShowDialog(parent);
                 res = yesno.return_value;
+                yesno.Dispose();
             }
             if (form.IdDialog == 2)
             {
@@ -70,6 +72,7 @@ namespace WELVATOR.UserForms
                 settings.ShowDialog(parent);
                 this.mPublisher.GetMainForm().GetHotkeys().EnableHotkeys();
                 res = settings.return_value;
+                settings.Dispose();
 
             }
             if (form.IdDialog == 5)
@@ -94,6 +97,7 @@ namespace WELVATOR.UserForms
                     form.Controls[4].Text = "";
                     res = 2;
                 }
+                dialog.Dispose();
 
             }
 
@@ -110,6 +114,7 @@ namespace WELVATOR.UserForms
                    }
                   
                    res = dlg.return_value;
+                   dlg.Dispose();
             }
 
             if (pause_ui)
