@@ -122,9 +122,10 @@ Do you want to proceed?";
             }
             saveFileDialog.Filter = SelteraResources.About.FileFilter;
             DialogResult res = saveFileDialog.ShowDialog();
+            string file = saveFileDialog.FileName;
+            saveFileDialog.Dispose();
             if (res == DialogResult.OK)
             {
-                string file = saveFileDialog.FileName;
                 int recoveryProductId = KeyWorker.ProductStringToOrcmnCode(inst.CurrentProduct);
                 /*
                  * first we set product selected in Classic - will be added 
@@ -142,6 +143,7 @@ Do you want to proceed?";
                 catch (DllNotFoundException ex)
                 {
                     this.inst.Log(Installation.LogType.error, "ABOUT: Orcmn dll not found:" + ex.Message);
+                    MessageBox.Show(ex.Message, DiagnosticCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
