@@ -19,8 +19,8 @@ namespace belrara
         {
             List<String> list = new List<String>();
 
-            uint hLib = LoadLibraryEx(dllName, 0, DONT_RESOLVE_DLL_REFERENCES | LOAD_IGNORE_CODE_AUTHZ_LEVEL);
-            if (hLib == 0)
+            IntPtr hLib = LoadLibraryEx(dllName, IntPtr.Zero, DONT_RESOLVE_DLL_REFERENCES | LOAD_IGNORE_CODE_AUTHZ_LEVEL);
+            if (hLib == IntPtr.Zero)
             {
                 _Inst.Log(Installation.LogType.error, "TestImports: " + dllName + " could not be mapped");
                 throw new System.DllNotFoundException(String.Format(Program.DllNotFoundMessage, dllName));
@@ -28,7 +28,7 @@ namespace belrara
 
             try
             {
-                byte* module = (byte*)(ulong)hLib;
+                byte* module = (byte*)hLib;
                 uint size;
                 IMAGE_IMPORT_DESCRIPTOR* pIID = (IMAGE_IMPORT_DESCRIPTOR*)ImageDirectoryEntryToData(module, mappedAsImage, IMAGE_DIRECTORY_ENTRY_IMPORT, out size);
                 if (pIID != null)
@@ -44,7 +44,7 @@ namespace belrara
             }
             finally
             {
-                FreeLibrary((IntPtr)hLib);
+                FreeLibrary(hLib);
             }
             return list;
         }

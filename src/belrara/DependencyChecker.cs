@@ -112,12 +112,12 @@ namespace belrara
 
         /// <summary>The LoadLibraryEx function maps the specified executable module into the address space of the calling process. The specified module may cause other modules to be mapped into the address space.</summary>
         /// <param name="lpLibFileName">The name of the module. This can be either a library module (a .dll file) or an executable module (an .exe file). The name specified is the file name of the module and is not related to the name stored in the library module itself, as specified by the LIBRARY keyword in the module-definition (.def) file.</param>
-        /// <returns>LoadLibraryEx return type: unsigned int</returns>
+        /// <returns>LoadLibraryEx return type: module handle</returns>
         [DllImport("kernel32.dll", CallingConvention = CALLING_CONVENTION, SetLastError = false, CharSet = CharSet.Unicode)]
         [SuppressUnmanagedCodeSecurity]
-        unsafe static extern uint LoadLibraryEx(
+        unsafe static extern IntPtr LoadLibraryEx(
                                       string fileName,
-                                      uint notUsedMustBeZero,
+                                      IntPtr notUsedMustBeZero,
                                       uint flags
                                       );
 
@@ -155,8 +155,8 @@ namespace belrara
 
             foreach (String s in list)
             {
-                uint res = LoadLibraryEx(s, 0, DONT_RESOLVE_DLL_REFERENCES | LOAD_IGNORE_CODE_AUTHZ_LEVEL);
-                if (res == 0)//fail
+                IntPtr res = LoadLibraryEx(s, IntPtr.Zero, DONT_RESOLVE_DLL_REFERENCES | LOAD_IGNORE_CODE_AUTHZ_LEVEL);
+                if (res == IntPtr.Zero)//fail
                 {
                     _Inst.Log(Installation.LogType.error, "Dependancy failed. " + s + " not found");
                     string msg = String.Format(Program.DllNotFoundMessage, s);
@@ -165,7 +165,7 @@ namespace belrara
                 }
                 else
                 {
-                    FreeLibrary((IntPtr)res);
+                    FreeLibrary(res);
                 }
             }
             return done;

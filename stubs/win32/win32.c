@@ -152,7 +152,7 @@ int32_t NtQueryInformationProcess(void *process, int32_t info_class, PROCESS_BAS
 /* The import walk of DependencyChecker (kernel32 LoadLibraryEx with DONT_RESOLVE_DLL_REFERENCES,
    Dbghelp ImageDirectoryEntryToData, kernel32 IsBadReadPtr). The engines here are ELF libraries, so
    "mapping a module without resolving its references" reads the module's file and lays out, in
-   memory below 4 GB (the caller keeps the handle in 32 bits), an image whose import directory
+   memory below 4 GB (which tells such an image from a loaded library), an image whose import directory
    lists the libraries the module needs (its DT_NEEDED entries) as Windows import descriptors.
    A name without a folder is looked up in the application's folder, the current folder, then by
    the system's loader (a system library: an image with no imports). FreeLibrary (module.c) hands
@@ -254,7 +254,7 @@ static int find_module(const char *name, char *path, size_t size)
     return access(path, R_OK) == 0;
 }
 
-uint32_t LoadLibraryEx(const uint16_t *wname, uint32_t reserved, uint32_t flags)
+uintptr_t LoadLibraryEx(const uint16_t *wname, uintptr_t reserved, uint32_t flags)
 {
     char name[1024], path[4200];
     const char *needed[256];
