@@ -185,7 +185,7 @@ namespace belrara
             }
             set
             {
-                ResourceSet("LastOpenedDir", value);
+                ResourceSet("LastOpenedDir", System.Security.SecurityElement.Escape(value));
                 LoadXmlDocuments();
             }
         }
@@ -203,7 +203,7 @@ namespace belrara
 
             set
             {
-                ResourceSet("LastSaveDir", value);
+                ResourceSet("LastSaveDir", System.Security.SecurityElement.Escape(value));
                 LoadXmlDocuments();
             }
         }
@@ -428,10 +428,6 @@ namespace belrara
                     value = value.Replace("&amp;", "&");
                 }
 
-                // If current product has been changed, restore it
-                if (product != CurrentProduct)
-                    LoadXmlDocuments();
-
                 ret = value;
             }
             catch (Exception e)
@@ -444,6 +440,12 @@ namespace belrara
                     throw e;
                 else
                     throw ResourceDoesNotExist;
+            }
+            finally
+            {
+                // If current product has been changed, restore it
+                if (product != CurrentProduct)
+                    LoadXmlDocuments();
             }
 
             return ret;
@@ -845,14 +847,20 @@ namespace belrara
                 StreamWriter ostrm = new StreamWriter(logFile, true);
                 System.Xml.XmlTextWriter sw = new System.Xml.XmlTextWriter(ostrm);
 
-                sw.WriteStartElement("Entry");
-                sw.WriteElementString("Time", DateTime.Now.ToString("hh:mm:ss.fff"));
-                sw.WriteElementString("Product", product);
-                sw.WriteElementString("LogType", logType.ToString());
-                sw.WriteElementString("Message", message);
-                sw.WriteEndElement();
-                sw.WriteString("\n");
-                sw.Close();
+                try
+                {
+                    sw.WriteStartElement("Entry");
+                    sw.WriteElementString("Time", DateTime.Now.ToString("hh:mm:ss.fff"));
+                    sw.WriteElementString("Product", product);
+                    sw.WriteElementString("LogType", logType.ToString());
+                    sw.WriteElementString("Message", message);
+                    sw.WriteEndElement();
+                    sw.WriteString("\n");
+                }
+                finally
+                {
+                    sw.Close();
+                }
 
                 LogWriting = false;
 
@@ -1363,7 +1371,7 @@ namespace belrara
         {
             // Separated with ';'
             string strNoSelteraHandles = "esd;fru;mhd;mhc;mhr;mhf;mhi;mhv;phr;reg";
-            if (strNoSelteraHandles.IndexOf(handle) != -1) { return true; }
+            if (Array.IndexOf(strNoSelteraHandles.Split(new char[] { ';' }), handle) != -1) { return true; }
             else { return false; }
         }
 
@@ -1371,7 +1379,7 @@ namespace belrara
         {
             // Separated with ';'
             string strNoSelteraHandles = "mhd;mhc;mhr;mhf;mhi;mhv";
-            if (strNoSelteraHandles.IndexOf(handle) != -1) { return true; }
+            if (Array.IndexOf(strNoSelteraHandles.Split(new char[] { ';' }), handle) != -1) { return true; }
             else { return false; }
         }
 
