@@ -62,10 +62,15 @@ namespace belrara
             }
 
             int i = System.BitConverter.ToInt32(b, c_PeHeaderOffset);
+            if (i < 0 || i > b.Length - c_LinkerTimestampOffset - 4)
+            {
+                error = "Invalid PE header offset.";
+                return false;
+            }
             int secondsSince1970 = System.BitConverter.ToInt32(b, i + c_LinkerTimestampOffset);
             DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0);
             dt = dt.AddSeconds(secondsSince1970);
-            dt = dt.AddHours(TimeZone.CurrentTimeZone.GetUtcOffset(dt).Hours);
+            dt = dt.Add(TimeZone.CurrentTimeZone.GetUtcOffset(dt));
             dtime = dt;
             return true;
         }
@@ -78,8 +83,8 @@ namespace belrara
         public static string ReadEmbedded(string name)
         {
             Assembly assembly = Assembly.GetExecutingAssembly();
-            StreamReader embeddedStreamReader = new StreamReader(assembly.GetManifestResourceStream(name));
-            return embeddedStreamReader.ReadToEnd();
+            using (StreamReader embeddedStreamReader = new StreamReader(assembly.GetManifestResourceStream(name)))
+                return embeddedStreamReader.ReadToEnd();
         }
 
         public static void RemoveControls(Control c)
