@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace belrara
 {
@@ -203,9 +204,18 @@ namespace belrara
 			if (img == null)
 				img = iconList.Images["favicon.ico"];
 
-			Icon ret = Icon.FromHandle(((Bitmap)img).GetHicon());
+			IntPtr hIcon = ((Bitmap)img).GetHicon();
+			Icon ret;
+			using (Icon tmp = Icon.FromHandle(hIcon))
+			{
+				ret = (Icon)tmp.Clone();
+			}
+			DestroyIcon(hIcon);
 			return ret;
 		}
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		/// <summary>
 		/// Returns the list of supported file extensions from the XML resource filter.
