@@ -299,7 +299,7 @@ namespace belrara
             int k = 2;
             while (File.Exists(resPath))
             {
-                resPath = String.Format("{0}{1}{2}", out_dir + tmp, k++, Path.GetExtension(filename));
+                resPath = String.Format("{0}{1}{2}", out_dir + tmp.Substring(0, tmp.Length - Path.GetExtension(filename).Length), k++, Path.GetExtension(filename));
             }
 
             return resPath;
@@ -446,6 +446,7 @@ namespace belrara
             if (outkey != null)
             {
                 String val = (String)outkey.GetValue("Path");
+                outkey.Close();
                 if (!String.IsNullOrEmpty(val))
                 {
                     isOutlook = true;
