@@ -43,7 +43,7 @@ namespace belrara {
       pFiles_bRemoveFiles.Name = "pFiles_bRemoveFiles";
       pFiles_bRemoveFiles.Size = new Size(99, 24);
       pFiles_bRemoveFiles.TabIndex = 8;
-      pFiles_bRemoveFiles.Text = "Suppri&mer les fichiers";
+      pFiles_bRemoveFiles.Text = "Ri&muovi file";
       pFiles_bRemoveFiles.UseVisualStyleBackColor = false;
       //
       // pFiles_dgvFiles
@@ -167,7 +167,7 @@ namespace belrara {
       pFiles_bAddFiles.Name = "pFiles_bAddFiles";
       pFiles_bAddFiles.Size = new Size(99, 24);
       pFiles_bAddFiles.TabIndex = 2;
-      pFiles_bAddFiles.Text = "Ajouter &des fichiers";
+      pFiles_bAddFiles.Text = "Aggiungi &file";
       pFiles_bAddFiles.UseVisualStyleBackColor = false;
 
       //
@@ -215,7 +215,7 @@ namespace belrara {
       pSave_bSelDifferentFolder.Name = "pSave_bSelDifferentFolder";
       pSave_bSelDifferentFolder.Size = new Size(182, 24);
       pSave_bSelDifferentFolder.TabIndex = 3;
-      pSave_bSelDifferentFolder.Text = "&Wählen Sie einen anderen Ordner";
+      pSave_bSelDifferentFolder.Text = "&Seleziona un'altra cartella";
       pSave_bSelDifferentFolder.UseVisualStyleBackColor = false;
       //
       // pSave_rOutFolder
@@ -502,7 +502,7 @@ namespace belrara {
       label3.Name = "label3";
       label3.Size = new Size(460, 27);
       label3.TabIndex = 1;
-      label3.Text = "Execute le processus de recuperation avec des options standard pour des resultats optimaux de recuperation.";
+      label3.Text = "Esegue il processo di recupero con le opzioni standard per risultati di recupero ottimali.";
       //
       // pMode_rTypical
       //
@@ -685,7 +685,7 @@ namespace belrara {
       pOptionsMsr_lSearchTip.Name = "pOptionsMsr_lSearchTip";
       pOptionsMsr_lSearchTip.Size = new Size(475, 28);
       pOptionsMsr_lSearchTip.TabIndex = 1;
-      pOptionsMsr_lSearchTip.Text = "Tous les enregistrements supprimes seront recuperes, mais la vitesse du processus de recuperation va diminuer.";
+      pOptionsMsr_lSearchTip.Text = "Tutti i record eliminati verranno recuperati, ma la velocita del processo di recupero diminuira.";
       //
       // pOptionsMsr_chkSearch
       //
@@ -695,7 +695,7 @@ namespace belrara {
       pOptionsMsr_chkSearch.Name = "pOptionsMsr_chkSearch";
       pOptionsMsr_chkSearch.Size = new Size(225, 17);
       pOptionsMsr_chkSearch.TabIndex = 0;
-      pOptionsMsr_chkSearch.Text = "Rechercher les enre&gistrements supprimes";
+      pOptionsMsr_chkSearch.Text = "Cerca i record eli&minati";
       pOptionsMsr_chkSearch.UseVisualStyleBackColor = true;
       //
       // label5
@@ -1138,7 +1138,7 @@ namespace belrara {
       pOptionsOra_chkFixDeleted.Name = "pOptionsOra_chkFixDeleted";
       pOptionsOra_chkFixDeleted.Size = new Size(191, 17);
       pOptionsOra_chkFixDeleted.TabIndex = 4;
-      pOptionsOra_chkFixDeleted.Text = "Fixer les enre&gistrements supprimes";
+      pOptionsOra_chkFixDeleted.Text = "Corre&ggi i record eliminati";
       pOptionsOra_chkFixDeleted.UseVisualStyleBackColor = true;
       //
       // pOptionsOra_chkSearchLost

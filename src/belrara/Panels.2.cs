@@ -233,7 +233,7 @@ namespace belrara
 			this.pFiles_bAddFiles.Size = new System.Drawing.Size(99, 24);
 			this.pFiles_bAddFiles.TabIndex = 2;
 			// Alt+D is this button's access key.
-			this.pFiles_bAddFiles.Text = "Ajouter &des fichiers";
+			this.pFiles_bAddFiles.Text = "Agregar &archivos";
 			this.pFiles_bAddFiles.UseVisualStyleBackColor = false;
 			// 
 			// pSave
@@ -897,7 +897,7 @@ namespace belrara
 			this.pOptionsMsr_chkSearch.Size = new System.Drawing.Size(225, 17);
 			this.pOptionsMsr_chkSearch.TabIndex = 0;
 			// Alt+G toggles this box. It is the first stop in this panel's tab order at index 0.
-			this.pOptionsMsr_chkSearch.Text = "Rechercher les enre&gistrements supprimes";
+			this.pOptionsMsr_chkSearch.Text = "Buscar los re&gistros eliminados";
 			this.pOptionsMsr_chkSearch.UseVisualStyleBackColor = true;
 			// 
 			// label5
@@ -1413,7 +1413,7 @@ namespace belrara
 			this.pOptionsOra_chkFixDeleted.TabIndex = 4;
 			// Alt+G toggles this box. It is the first of the group's boxes in tab order at index
 			// 4.
-			this.pOptionsOra_chkFixDeleted.Text = "Fixer les enre&gistrements supprimes";
+			this.pOptionsOra_chkFixDeleted.Text = "Corregir los re&gistros eliminados";
 			this.pOptionsOra_chkFixDeleted.UseVisualStyleBackColor = true;
 			// 
 			// pOptionsOra_chkSearchLost

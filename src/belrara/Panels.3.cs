@@ -820,7 +820,7 @@ namespace belrara
 			this.pOptionsMsr_chkSearch.Name = "pOptionsMsr_chkSearch";
 			this.pOptionsMsr_chkSearch.Size = new System.Drawing.Size(225, 17);
 			this.pOptionsMsr_chkSearch.TabIndex = 0;
-			this.pOptionsMsr_chkSearch.Text = "Rechercher les enre&gistrements supprimes";
+			this.pOptionsMsr_chkSearch.Text = "Procurar os re&gistos eliminados";
 			this.pOptionsMsr_chkSearch.UseVisualStyleBackColor = true;
 
 			// At x −36 with no caption, the label lies left of its parent's client origin and has
@@ -1273,7 +1273,7 @@ namespace belrara
 			this.pOptionsOra_chkFixDeleted.Name = "pOptionsOra_chkFixDeleted";
 			this.pOptionsOra_chkFixDeleted.Size = new System.Drawing.Size(191, 17);
 			this.pOptionsOra_chkFixDeleted.TabIndex = 4;
-			this.pOptionsOra_chkFixDeleted.Text = "Fixer les enre&gistrements supprimes";
+			this.pOptionsOra_chkFixDeleted.Text = "Corrigir os re&gistos eliminados";
 			this.pOptionsOra_chkFixDeleted.UseVisualStyleBackColor = true;
 
 			this.pOptionsOra_chkSearchLost.AutoSize = true;
