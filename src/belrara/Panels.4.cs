@@ -438,6 +438,7 @@ namespace belrara
         /// </summary>
         protected override void OnHandleDestroyed(EventArgs e)
         {
+            base.OnHandleDestroyed(e);
             if (_syncObject != null)
             {
                 lock (_syncObject)
