@@ -35,7 +35,7 @@ namespace belrara
                     {
                         wizard.AddPage(this.pMode, null, true, _inst.Resource("App/ui/Wizard/Recover/Mode", "Mode"), _inst.Resource("App/ui/Wizard/Recover/ModeDesc", "Recovery configuration."), index);
                         wizard.AddPage(this.pOptionsOra, null, false, _inst.Resource("App/ui/Wizard/Recover/SetOptions", "Set Options"), _inst.Resource("App/ui/Wizard/Recover/SetOptionsDesc", "Set options. If not sure which options to use, click Next to use default options."), index + 1);
-                        pOptionsOra_cbDataFilesExtansion.SelectedItem = 0;
+                        pOptionsOra_cbDataFilesExtansion.SelectedIndex = 0;
                         pOptionsOra_chkFixDamaged.Checked = true;
                         pOptionsOra_chkHalt_CheckedChanged(null, null);
                         CreateOraTooltips();
@@ -108,7 +108,7 @@ namespace belrara
                 case OptionsProvider.CustomOptionsType.UOL:
                     {
                         wizard.AddPage(this.pMode, null, true, _inst.Resource("App/ui/Wizard/Recover/Mode", "Mode"), _inst.Resource("App/ui/Wizard/Recover/ModeDesc", "Recovery configuration."), index);
-                        wizard.AddPage(this.pOptionsUol, null, false, _inst.Resource("App/ui/Wizard/Recover/SetOptions", "Set Options"), pOptionsUol_RetrievingText, index);
+                        wizard.AddPage(this.pOptionsUol, null, false, _inst.Resource("App/ui/Wizard/Recover/SetOptions", "Set Options"), pOptionsUol_RetrievingText, index + 1);
                     }
                     break;
                 case OptionsProvider.CustomOptionsType.PIR:
