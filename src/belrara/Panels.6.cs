@@ -180,7 +180,8 @@ namespace belrara
             {
                 log_str += file.Path + " , ";
             }
-            log_str = log_str.Remove(log_str.Length - " , ".Length);
+            if (log_str.Length >= " , ".Length)
+                log_str = log_str.Remove(log_str.Length - " , ".Length);
 
             //Suppluing options for the file to be recovered.
             {
