@@ -35,7 +35,7 @@ namespace belrara
         combo.ReadOnly = true;
         combo.Style.BackColor = Color.LightGray;
         combo.Style.ForeColor = Color.DimGray;
-        combo.Value = Recoverer.EmptyProduct.Handle;
+        combo.Value = Recoverer.EmptyProduct;
       }
     }
 
@@ -80,7 +80,7 @@ namespace belrara
     }
     private void SortAssociatedFiles(ref string[] associatedFiles)
     {
-      for (int i = 0; i < associatedFiles.Length; i++)
+      for (int i = 0, n = associatedFiles.Length; i < n; i++)
       {
         if (!System.IO.File.Exists(associatedFiles[i]))
         {
@@ -88,6 +88,8 @@ namespace belrara
           for (int j = i; j < associatedFiles.Length - 1; j++)
             associatedFiles[j] = associatedFiles[j + 1];
           associatedFiles[associatedFiles.Length - 1] = fileName;
+          i--;
+          n--;
         }
       }
     }
@@ -205,6 +207,9 @@ namespace belrara
 
     private void ThreadProcDetectFiles()
     {
+      if (_recentFilesThread != null)
+        _recentFilesThread.Join();
+      _detectAfterRecent = false;
       List<FileToRecover> ftrList = new List<FileToRecover>();
       string error = "";
       try
@@ -299,12 +304,12 @@ namespace belrara
       try
       {
         pFiles_dgvFiles.Enabled = false;
+        _detectAfterRecent = Recoverer.Wrapper.IsAutodetectEnable();
         StartGetRecentFilesThread();
-        if (Recoverer.Wrapper.IsAutodetectEnable())
+        if (_detectAfterRecent)
         {
           m_Thread = new Thread(ThreadProcDetectFiles);
           m_Thread.Name = "ThreadProcDetectFiles";
-          SuspendPanel();
           m_Thread.Start();
         }
       }
@@ -313,10 +318,13 @@ namespace belrara
         Log(Installation.LogType.error, "pFiles_bDetect_Click exception:" + ex.Message + " " + ex.StackTrace);
       }
     }
+    private Thread _recentFilesThread;
+    private bool _detectAfterRecent;
     void StartGetRecentFilesThread()
     {
       Thread t = new Thread(ThreadProcGetRecentFiles);
       t.Name = "GetRecentFilesThread";
+      _recentFilesThread = t;
       SuspendPanel();
       t.Start();
     }
@@ -340,6 +348,7 @@ namespace belrara
               }
             }
         }
+        if (!_detectAfterRecent)
         lock (this)
         {
           DelegateFunc del = delegate()
@@ -356,6 +365,7 @@ namespace belrara
           BeginInvoke(del);
         }
       }
+      if (!_detectAfterRecent)
       lock (this)
       {
         DelegateFunc del = delegate()
@@ -376,7 +386,8 @@ namespace belrara
     {
       String strFilePath = Application.ExecutablePath;
       string tmpName = Path.GetFileNameWithoutExtension(strFilePath) + ".log";
-      StreamWriter sw = new StreamWriter(tmpName, true);
+      using (StreamWriter sw = new StreamWriter(tmpName, true))
+      {
       sw.WriteLine(DateTime.Now.ToString());
       string sErrorTime = "Exception Type: " + ex.GetType().ToString();
       sw.WriteLine(sErrorTime);
@@ -390,6 +401,7 @@ namespace belrara
       sw.WriteLine(sErrorTime);
       sw.Flush();
       sw.Close();
+      }
     }
     private void UpdateBackupReminder()
     {
