@@ -101,6 +101,32 @@ namespace belrara.Tests
         }
 
         [Fact]
+        public void RemoveFilesTakesOutTheSelectedRowsOnly()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "wiz-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string[] files = { Path.Combine(dir, "a.frm"), Path.Combine(dir, "b.frm"), Path.Combine(dir, "c.frm") };
+            foreach (string file in files)
+                File.WriteAllText(file, "INSERT INTO t VALUES (1)\n");
+
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                Click(form, "pFooter_bNext");
+                typeof(Panels).GetMethod("StartAddFilesToListThread", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panels, new object[] { files });
+                DataGridView grid = (DataGridView)form.Controls.Find("pFiles_dgvFiles", true).Single();
+                WaitFor(() => grid.Rows.Count == 3 && form.Controls.Find("pFiles_bAddFiles", true).Single().Enabled, "files added");
+
+                grid.ClearSelection();
+                grid.Rows[2].Selected = true;
+                grid.Rows[0].Selected = true;
+                Click(form, "pFiles_bRemoveFiles");
+                Assert.Equal(new[] { "b.frm" }, grid.Rows.Cast<DataGridViewRow>().Select(r => Path.GetFileName(((FileToRecover)r.Tag).Path)).ToArray());
+            }
+        }
+
+        [Fact]
         public void AFormatIsChosenInTheRecoverToBoxAndTheRecoveryRunsWithIt()
         {
             string dir = Path.Combine(Path.GetTempPath(), "wiz-" + Guid.NewGuid().ToString("N"));

@@ -366,7 +366,7 @@ namespace belrara
 			{
 				if (pFiles_dgvFiles.SelectedRows.Count > 0)
 				{
-					List<int> rowsToRemove = new List<int>();
+					List<DataGridViewRow> rowsToRemove = new List<DataGridViewRow>();
 					foreach (DataGridViewRow row in pFiles_dgvFiles.SelectedRows)
 					{
 						FileToRecover file = (FileToRecover)row.Tag;
@@ -374,14 +374,14 @@ namespace belrara
 						{
 							RemoveAssociatedFilesFromList(file);
 							RemoveFileFromList(file);
-							rowsToRemove.Add(row.Index);
+							rowsToRemove.Add(row);
 							CheckAssociatedFiles();
 						}
 					}
 
-					foreach (int row in rowsToRemove)
+					foreach (DataGridViewRow row in rowsToRemove)
 					{
-						pFiles_dgvFiles.Rows.RemoveAt(row);
+						pFiles_dgvFiles.Rows.Remove(row);
 					}
 
 					CheckAssociatedMissingMsg();
@@ -418,7 +418,7 @@ namespace belrara
 		{
 			if (pFiles_AssociatedFileMissingMsg != null)
 			{
-				foreach (DataGridViewRow row in pFiles_dgvFiles.SelectedRows)
+				foreach (DataGridViewRow row in pFiles_dgvFiles.Rows)
 				{
 					FileToRecover file = (FileToRecover)row.Tag;
 					if (file.Note.Type == NoteType.Warning && ((WarningState)file.Note).SubState == WarningSubSate.AssociatedFileNotFound)
@@ -443,8 +443,9 @@ namespace belrara
 				foreach (FileToRecover file in ftr.AssociatedFiles)
 				{
 					RemoveFileFromList(file);
-					foreach (DataGridViewRow row in pFiles_dgvFiles.Rows)
+					for (int i = pFiles_dgvFiles.Rows.Count - 1; i >= 0; i--)
 					{
+						DataGridViewRow row = pFiles_dgvFiles.Rows[i];
 						FileToRecover fileInRow = (FileToRecover)row.Tag;
 						if (string.Compare(fileInRow.Path, file.Path, StringComparison.OrdinalIgnoreCase) == 0
 							&& string.Compare(fileInRow.ParentFile.Path, file.ParentFile.Path, StringComparison.OrdinalIgnoreCase) == 0)
