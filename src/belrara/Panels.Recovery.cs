@@ -95,7 +95,8 @@ namespace belrara
             else
             {
                 //abort tool
-                Recoverer.Wrapper._BreakFlag = true;
+                if ((Recoverer != null) && (Recoverer.Wrapper != null))
+                    Recoverer.Wrapper._BreakFlag = true;
 
                 //Close forms
                 wizard.Cancel();
