@@ -49,6 +49,18 @@ namespace belrara.Tests
         }
 
         [Fact]
+        public void FileListKeepsTheSpacesInItsFileNames()
+        {
+            string dir = DataDir();
+            File.Move(Path.Combine(dir, "a.frm"), Path.Combine(dir, "my a.frm"));
+
+            Run(dir, "/fl={my a.frm,b.frm} out /demo");
+
+            string[] scripts = Directory.GetFiles(Path.Combine(dir, "out"), "*.sql", SearchOption.AllDirectories);
+            Assert.Equal(new[] { "b.frm.sql", "my a.frm.sql" }, scripts.Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+        }
+
+        [Fact]
         public void CommandLineNeedsTheServiceLicenceUnlessItIsADemoRun()
         {
             string dir = DataDir();

@@ -190,7 +190,8 @@ namespace belrara
                     else//show error
                     {
                         ShowError(res, Conrec, Mode);
-                        Console.ReadKey();
+                        if (Mode == MainMode.RunCommandLine)
+                            Console.ReadKey();
                     }
                     if (Mode == MainMode.RunCommandLine)
                     {
@@ -724,7 +725,7 @@ namespace belrara
                 String fl = "";
                 for (i = 0; parsedArgs[i].EndsWith("}") == false; i++)
                 {
-                    fl += parsedArgs[i];
+                    fl += parsedArgs[i] + " ";
                 }
                 fl += parsedArgs[i];
                 parsedArgs.RemoveRange(1, i);
