@@ -1342,9 +1342,15 @@ namespace belrara.lnr_exec
             {
                 if (error == null)
                     FillCheckList();
+                else
+                {
+                    pScripts_ScriptError = AddMessage(Wizard.Page.Message.Type.Error, error, pScripts_ScriptError, wizard.GetPage(pScripts));
+                    wizard.Draw();
+                }
             }
-            catch (Exception)
+            catch (Exception exc)
             {
+                pScripts_ScriptError = AddMessage(Wizard.Page.Message.Type.Error, exc.Message, pScripts_ScriptError, wizard.GetPage(pScripts));
                 wizard.Draw();
             }
         }
@@ -1555,6 +1561,7 @@ namespace belrara.lnr_exec
             string str_progress = String.Format(pReport_lCommonProgressText, 0, ScriptToExec.Count);
             MyProcess.Start();
             MyProcess.WaitForExit();
+            MyProcess.Dispose();
 
             // Imports the data files into database.
 
@@ -1574,8 +1581,8 @@ namespace belrara.lnr_exec
                     break;
                 }
 
-                GetShortPathName(_i, lpszBuffer, (uint)lpszBuffer.Capacity);
-                _i = lpszBuffer.ToString();
+                if (GetShortPathName(_i, lpszBuffer, (uint)lpszBuffer.Capacity) != 0)
+                    _i = lpszBuffer.ToString();
                 strArguments = String.Format("-cp \"{0};\" {1} -i \"{2}\" \"{3}\"", LotusNotesJarPath, ImporterPath, DataBasePath, _i);
                 MyProcess = new Process();
                 MyProcess.StartInfo.CreateNoWindow = true;
@@ -1597,11 +1604,11 @@ namespace belrara.lnr_exec
                     desc += err;
                     status = "Error";
                 }
-                else if (warn != null)
+                else if (warn != null && res == null)
                 {
                     status = "Warning";
                 }
-                else if (res != null)
+                if (res != null)
                 {
                     desc += res;
                     status = "Error";
@@ -1611,6 +1618,7 @@ namespace belrara.lnr_exec
                     desc += warn;
 
                 MyProcess.WaitForExit();
+                MyProcess.Dispose();
 
                 LogWrite(ScriptToExec[i], data);
 
@@ -1851,6 +1859,7 @@ namespace belrara.lnr_exec
                 }
                 tmpString = sr.ReadLine();
             }
+            sr.Close();
 
             if (RelPaths.Count > 0)
                 return true;
