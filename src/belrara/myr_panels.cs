@@ -164,7 +164,7 @@ namespace belrara
 						FilesError = null;
 						ret = BaseExec.Initialize("myr");
 						if (ret < 0)
-							return;
+							throw new Exception(GetErrorText(ret));
 						StepOnce = true;
 						RunScriptCollection();
 					}
@@ -530,6 +530,17 @@ namespace belrara
 					wizard.currentpage.valid = true;
 				wizard.status = Wizard.Status.Running;
 				wizard.SetWaitCursor(false);
+				if (error != null)
+				{
+					StepOnce = false;
+					if (wizard.currentpage != null)
+					{
+						wizard.currentpage.valid = false;
+						FilesError = wizard.currentpage.AddMessage(Wizard.Page.Message.Type.Error, error);
+					}
+					inst.Log(LogType.error, "myr_exec: CollectScripts Error:" + error);
+					wizard.Draw();
+				}
 				if (StepOnce)
 				{
 					wizard.Next();
@@ -857,7 +868,7 @@ namespace belrara
 				pReport_prCurrent.Maximum = 100;
 
 				string currdir = System.Environment.CurrentDirectory;
-				if (Directory.Exists(ScriptsRoot))
+				if (Directory.Exists(LogRoot))
 				{
 					System.Environment.CurrentDirectory = LogRoot;
 				}
@@ -899,6 +910,7 @@ namespace belrara
 					System.Environment.CurrentDirectory = currdir;
 					return;
 				}
+				System.Environment.CurrentDirectory = currdir;
 				wizard.currentpage.RemoveMessage(pScripts_LogError);
 				pScripts_LogError = null;
 
@@ -1030,6 +1042,13 @@ namespace belrara
 				}
 				else
 				{
+					return;
+				}
+				if (tmpList == null)
+				{
+					pScripts_AddScriptError = AddMessage(Wizard.Page.Message.Type.Error, MYRInvalidScriptList, pScripts_AddScriptError, wizard.currentpage);
+					inst.Log(LogType.error, "myr_exec: pScripts_bAddScript_Click Error:" + MYRInvalidScriptList);
+					wizard.Draw();
 					return;
 				}
 				try
