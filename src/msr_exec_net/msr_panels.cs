@@ -992,6 +992,7 @@ namespace msr_exec_net
 
                 line = reader.ReadLine();
             }
+            reader.Close();
 
             if (relPaths.Count > 0)
                 return true;
@@ -1211,9 +1212,14 @@ namespace msr_exec_net
                     }
                     else
                     {
-                        strCommand += strLine;
+                        strCommand += strLine + Environment.NewLine;
                     }
                 }
+                if (strCommand.Trim().Length > 0)
+                {
+                    ExecOneStatement(ref strCommand, ref firstentry, filePath);
+                }
+                reader.Close();
             }
             catch (Exception e)
             {
@@ -1469,6 +1475,15 @@ namespace msr_exec_net
         #region pOptions_next
         void OnEndCollect(string error)
         {
+            if (error != null)
+            {
+                wizard.status = belrara.Wizard.Status.Running;
+                wizard.SetWaitCursor(false);
+                wizard.EnableButtons(true);
+                pOptionsError = AddMessage(belrara.Wizard.Page.Message.Type.Error, error, pOptionsError, wizard.currentpage);
+                wizard.Draw();
+                return;
+            }
             wizard.currentpage.valid = true;
             wizard.status = belrara.Wizard.Status.Running;
             wizard.SetWaitCursor(false);
@@ -1591,9 +1606,18 @@ namespace msr_exec_net
             if (wizard.currentpage.valid)
             {
                 string sql = string.Format("use [{0}]", (this.ImportDB ?? "").Replace("]", "]]"));
-                bool first = false;
-                string file = "";
-                ExecOneStatement(ref sql, ref first, file);
+                try
+                {
+                    OdbcCommand cmd = DbConnection.CreateCommand();
+                    cmd.CommandText = sql;
+                    cmd.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    wizard.currentpage.valid = false;
+                    pDatabaseError = this.AddMessage(belrara.Wizard.Page.Message.Type.Error, ex.Message, pDatabaseError, wizard.currentpage);
+                    this.inst.Log(Installation.LogType.error, "msr_exec. pDatabase_bNext_Click error:  " + ex.Message);
+                }
             }
             wizard.Draw();
         }
@@ -1638,6 +1662,8 @@ namespace msr_exec_net
             try
             {
                 string connectionString = (string)connstr;
+                if (DbConnection != null)
+                    DbConnection.Close();
                 DbConnection = new OdbcConnection(connectionString);
                 DbConnection.Open();
 
@@ -1871,7 +1897,7 @@ namespace msr_exec_net
             wizard.EnableButtons(true);
             pLogin_cbServers.Enabled = true;
             pLogin_cbServers.Focus();
-            pLogin_cbServers.DroppedDown = true;
+            pLogin_cbServers.DroppedDown = servers.Length > 0;
 
             return 0;
         }

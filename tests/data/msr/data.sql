@@ -6,5 +6,5 @@ INSERT INTO [dbo].[orders] VALUES (10, 1, 25.5)
 go
 INSERT INTO [dbo].[invoices] VALUES (11, 2, 13.0)
 go
-INSERT INTO [dbo].[orders] VALUES (12, 2, 7.25)
-go
+INSERT INTO [dbo].[orders]
+VALUES (12, 2, 7.25)
