@@ -1,5 +1,5 @@
 /*
- * Namespaces the wizard pages import (Panels.8.cs, Panels.10.cs) from the libraries they were
+ * Namespaces the wizard pages import (Panels.FilesGrid.cs, Panels.Layout.cs) from the libraries they were
  * written with; the pages use none of their members, so they are declared here empty
  * (IfacesEnumsStructsClasses holds the mshtml interfaces, MsHtml.cs).
  */
