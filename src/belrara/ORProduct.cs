@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Runtime.InteropServices;
+using RenriRel.IconPack;
 
 namespace belrara
 {
@@ -204,18 +204,9 @@ namespace belrara
 			if (img == null)
 				img = iconList.Images["favicon.ico"];
 
-			IntPtr hIcon = ((Bitmap)img).GetHicon();
-			Icon ret;
-			using (Icon tmp = Icon.FromHandle(hIcon))
-			{
-				ret = (Icon)tmp.Clone();
-			}
-			DestroyIcon(hIcon);
+			Icon ret = IconHelper.FromBitmap((Bitmap)img);
 			return ret;
 		}
-
-		[DllImport("user32.dll")]
-		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		/// <summary>
 		/// Returns the list of supported file extensions from the XML resource filter.

@@ -83,11 +83,17 @@ namespace RenriRel.IconPack
 					for (int i = 0; i < 4; i++)
 						g.DrawLine(Pens.SteelBlue, 5 * u, (4 + 3 * i) * u, 11 * u, (4 + 3 * i) * u);
 				}
-				IntPtr hIcon = bmp.GetHicon();
-				Icon icon = (Icon)Icon.FromHandle(hIcon).Clone();
-				DestroyIcon(hIcon);
-				return icon;
+				return FromBitmap(bmp);
 			}
+		}
+
+		/// <summary>An icon of its own made from the bitmap: the handle GetHicon gives is destroyed.</summary>
+		public static Icon FromBitmap(Bitmap bmp)
+		{
+			IntPtr hIcon = bmp.GetHicon();
+			Icon icon = (Icon)Icon.FromHandle(hIcon).Clone();
+			DestroyIcon(hIcon);
+			return icon;
 		}
 	}
 }

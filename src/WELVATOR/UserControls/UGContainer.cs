@@ -13,7 +13,7 @@ using System.Windows.Forms;
 
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Runtime.InteropServices;
+using RenriRel.IconPack;
 
 
 
@@ -273,20 +273,11 @@ namespace WELVATOR.UserControls
 
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillRectangle(Brushes.Transparent, new Rectangle(0, 0, memoryImage.Width, memoryImage.Height));
-            System.IntPtr hIcon = memoryImage.GetHicon();
-            Icon icon;
-            using (Icon tmp = Icon.FromHandle(hIcon))
-            {
-                icon = (Icon)tmp.Clone();
-            }
-            DestroyIcon(hIcon);
+            Icon icon = IconHelper.FromBitmap(memoryImage);
             g.Dispose();
             memoryImage.Dispose();
             return icon;
         }
-
-        [DllImport("user32.dll", SetLastError = true)]
-        private static extern bool DestroyIcon(System.IntPtr hIcon);
 
         #endregion
 
