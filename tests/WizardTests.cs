@@ -127,6 +127,25 @@ namespace belrara.Tests
         }
 
         [Fact]
+        public void TheOptionsPageSelectsTheDefaultClassAndAFailedReadStaysWithItsError()
+        {
+            Wizard wizard;
+            Panels panels;
+            using (ui form = OpenWizard(out wizard, out panels))
+            {
+                ESROptionsSet esr = new ESROptionsSet { totalTypes = new[] { "IPM.Note", "IPM.Contact", "IPM.Task" }, defMsgIndex = 1 };
+                typeof(Panels).GetField("_CustomOptions", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(panels, esr);
+                typeof(Panels).GetMethod("ShowEsrOptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panels, null);
+                Assert.Equal("IPM.Contact", ((ComboBox)form.Controls.Find("pOptionsEsr_cbMessageClass", true).Single()).SelectedItem);
+
+                Click(form, "pFooter_bNext");
+                typeof(Panels).GetMethod("OnEndGetOptions", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panels, new object[] { "The engine gave no options" });
+                Assert.Equal("pFiles", wizard.currentpage.controls.Name);
+                Assert.Contains(wizard.currentpage.messages, m => m.message == "The engine gave no options");
+            }
+        }
+
+        [Fact]
         public void AFormatIsChosenInTheRecoverToBoxAndTheRecoveryRunsWithIt()
         {
             string dir = Path.Combine(Path.GetTempPath(), "wiz-" + Guid.NewGuid().ToString("N"));

@@ -147,7 +147,7 @@ namespace belrara
                 for (i = 0; i < opt.totalTypes.Length; ++i)
                 {
                     this.pOptionsEsr_cbMessageClass.Items.Add(opt.totalTypes[i]);
-                    this.pOptionsEsr_cbMessageClass.SelectedIndex = opt.defMsgIndex;
+                    if (i == opt.defMsgIndex) this.pOptionsEsr_cbMessageClass.SelectedIndex = i;
                 }
             }
 
@@ -312,12 +312,18 @@ namespace belrara
                     }
                 }
             }
+            else
+            {
+                Log(Installation.LogType.error, "OnEndGetOptions: " + error);
+                wizard.currentpage.AddMessage(Wizard.Page.Message.Type.Error, error);
+                wizard.Draw();
+            }
 
             wizard.currentpage.valid = true;
             wizard.status = Wizard.Status.Running;
             wizard.SetWaitCursor(false);
 
-            if (((_inst.CurrentProduct.ToLower() != "esr") && (_inst.CurrentProduct.ToLower() != "uol") && (_inst.CurrentProduct.ToLower() != "adr")))
+            if (error == null && ((_inst.CurrentProduct.ToLower() != "esr") && (_inst.CurrentProduct.ToLower() != "uol") && (_inst.CurrentProduct.ToLower() != "adr")))
             {
                 wizard.Next();
             }
