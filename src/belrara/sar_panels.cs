@@ -737,6 +737,8 @@ internal class sar_panels : base_exec_panels
             error = exc.Message;
         }
 
+        if (DBCreateThread != null)
+            DBCreateThread.Join();
         mut.WaitOne();
         CallEndCollect(error);
         mut.ReleaseMutex();
